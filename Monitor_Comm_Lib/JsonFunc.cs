@@ -3,7 +3,7 @@ using System.IO;
 using System.Runtime.Serialization.Json;
 using System.Text;
 
-namespace MelnoRel.Helper
+namespace Monitor_Comm_Lib
 {
     public static class JsonFunc
     {

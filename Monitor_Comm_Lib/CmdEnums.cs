@@ -1,4 +1,4 @@
-namespace MelnoRel.Helper
+namespace Monitor_Comm_Lib
 {
     /// <summary>
     /// These go over the pipe as their numbers, so values must stay fixed.

@@ -1,4 +1,4 @@
-namespace MelnoRel.Helper
+namespace Monitor_Comm_Lib
 {
     public class IXTELIO_Item_Name
     {

@@ -2,7 +2,7 @@ using System;
 using System.Text.Json;
 using System.Text.Json.Serialization;
 
-namespace MelnoRel.Helper
+namespace Monitor_Comm_Lib
 {
     /// <summary>
     /// Serialized without [DataContract], so each public property is written under its own name and
