@@ -387,7 +387,7 @@ namespace SidekickPIPESvr
                         }
                         if (MonitorDev[0].monitor_ddc[i].ItemID == 2945)
                         {
-                            value = (byte)MonitorDev[0].monitor_ddc[i].current;
+                            value = MonitorDev[0].monitor_ddc[i].current;
                         }
                     }
                     items.Add(new Helper.MonitorItemS() { ItemID = 184, ItemValue = yourValue, ItemDefaultValue = value });
