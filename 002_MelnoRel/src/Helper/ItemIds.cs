@@ -1,0 +1,6 @@
+namespace MelnoRel.Helper
+{
+    public static class ItemIds
+    {
+    }
+}
