@@ -421,7 +421,7 @@ return false;
 
     private void MonitorBtnApply_Click(object sender, RoutedEventArgs e)
     {
-        var selected = (MonitorBtnAction.SelectedItem as ComboBoxItem)?.Content?.ToString() ?? "";
+        var selected = (MonitorBtnAction.SelectedItem as IXTELIO_Item_Name)?.Name ?? "";
         // Only the selected direction changes, and only in memory.
         _monitorBtnFunctions[_selectedMonitorDir] = selected;
         UpdateMonitorLabels();
