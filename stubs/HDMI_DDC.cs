@@ -1,6 +1,8 @@
 // Stand-in for the monitor's DDC/CI channel, a device these machines lack. Each handle stands for
 // one simulated monitor: a setter stores into that monitor's register, a getter reads it back, and
-// a register that was never set reads 0.
+// a register that was never set reads 0. AssignValues_HDMI2 gives the OSD display time, OSD
+// transparency and overlay transparency in the UI's units (seconds, percent); every getter and
+// every other value stays raw.
 using System;
 using System.Collections.Generic;
 
@@ -66,9 +68,9 @@ namespace SidekickPIPESvr.Helper
             CurrentCrosshair = Get(h, Register.Crosshair),
             CurrentActiveClonedView = Get(h, Register.HUD),
             CurrentAdaptiveCrosshairColor = Get(h, Register.CrosshairColorAdapt),
-            CurrentOverlayTrans = Get(h, Register.OverlayTransparency),
-            CurrentTrans = Get(h, Register.OSDTrans),
-            CurrentOSDDisplayTime = Get(h, Register.OSDDisplayTime),
+            CurrentOverlayTrans = 90 - Get(h, Register.OverlayTransparency) * 20,
+            CurrentTrans = Get(h, Register.OSDTrans) * 20,
+            CurrentOSDDisplayTime = (Get(h, Register.OSDDisplayTime) + 1) * 5,
             CurrentSelteviaLocation = Get(h, Register.InfoLocation),
             CurrentStaticControl = Get(h, Register.StaticControl),
             CurrentPixelShift = Get(h, Register.PixelShift),

@@ -52,6 +52,11 @@ namespace Program.Tests
         public void FillCopiesTheDeviceValuesIntoTheCache()
         {
             Assert.Equal(37, Cached(210));
+
+            _osd.SetMonitorFunc(0x90, 0x00);
+            _osd.SetMonitorFunc(0x30, 2);
+            _osd.Monitor_FillDDCBase2(0, 0);
+            Assert.Equal(15, Cached(172));
         }
 
         [Fact]
