@@ -110,6 +110,21 @@ namespace Program.Tests
             profile.Load("HOTKEY_1.xml");
             Assert.Equal("body", profile.DocumentElement!.Name);
             Assert.False(profile.DocumentElement.HasChildNodes);
+
+            // Loading the second monitor's hotkeys fills that monitor and leaves the first alone.
+            Environment.SetEnvironmentVariable("MONITOR_MODELS", "IXTELIO321C,IXTELIO2750");
+            var two = new OSD_Interface();
+            two.GetMonitorAllInfo();
+            two.Hotkey2Moniter_Load(1);
+            Assert.Equal("SELTEVIA Elite FO32U24G", two.MonitorDev[0].model_name_extra);
+            Assert.Equal(15, two.MonitorDev[1].monitor_hotkey.Count);
+        }
+
+        [Fact]
+        public void FrenchLabelsKeepLowBlueLightApartFromBlackEqualizer()
+        {
+            Lang.LangArrayFill("fr-FR");
+            Assert.NotEqual(Lang.LangArray[4], Lang.LangArray[5]);
         }
 
         [Fact]

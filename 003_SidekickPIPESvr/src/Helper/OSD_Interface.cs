@@ -3499,7 +3499,7 @@ namespace SidekickPIPESvr.Helper
 
             mo.monitor_hotkey = Hotkey2Monitor(ref mo);
 
-            MonitorDev[Monitor_act_Index] = mo;
+            MonitorDev[index] = mo;
         }
 
         public List<HOTKEY> Hotkey2Monitor(ref All_Monitor A_MonitorDev)
