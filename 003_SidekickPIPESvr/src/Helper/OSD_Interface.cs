@@ -2853,10 +2853,8 @@ namespace SidekickPIPESvr.Helper
                         // Current resolution
                         DEVMODE di = new DEVMODE();
                         int cmodeIndex = -1;
-                        // With a null device name and mode -1 (ENUM_CURRENT_SETTINGS), this reads
-                        // the current mode of the display the calling thread runs on, which is not
-                        // necessarily d1.
-                        if(NativeMethods.EnumDisplaySettings(null, -1, ref di) != 0) //enum current display mode
+                        // Mode -1 (ENUM_CURRENT_SETTINGS) reads the mode d1 is using now.
+                        if(NativeMethods.EnumDisplaySettings(d1.DeviceName, -1, ref di) != 0) //enum current display mode
                         {
                             
                             for (int i3 = 0; i3 < item.Res_Freq.Count; i3++) //this_monitor.Res_Freq.Count max enum value
@@ -2877,9 +2875,8 @@ namespace SidekickPIPESvr.Helper
                         item.Resolution_Index = cmodeIndex;
 
                         
-                        // Both branches return, so only the first active, non-mirroring monitor
-                        // reached is examined. When its id differs from Soc_ProductID, the input
-                        // comes back unchanged.
+                        // The first active, non-mirroring monitor whose id is Soc_ProductID is
+                        // taken. When none has it, the input comes back unchanged.
                         if (item.DisplayName == A_MonitorDev.Soc_ProductID)
                         {
                             MonDev.SELTEVIAMonitorFreq = item;
@@ -2892,7 +2889,7 @@ namespace SidekickPIPESvr.Helper
                         }
                         else
                         {
-                            return MonDev;
+                            continue;
                         }
                     }
                 }
