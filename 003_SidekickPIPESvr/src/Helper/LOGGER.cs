@@ -31,7 +31,7 @@ namespace SidekickPIPESvr.Helper
 
             // The 64-bit view is opened whatever the process bitness, so a 32-bit build reads the
             // same keys.
-            RegistryKey hkcu = RegistryKey.OpenBaseKey(RegistryHive.CurrentUser, RegistryView.Registry64);
+            using RegistryKey hkcu = RegistryKey.OpenBaseKey(RegistryHive.CurrentUser, RegistryView.Registry64);
             RegistryKey rkDbgLevel = hkcu.CreateSubKey(@"Software\norrano\gcc\MelnoRel");
             if (rkDbgLevel == null)
                 return;
@@ -61,6 +61,10 @@ namespace SidekickPIPESvr.Helper
                 // This writes only if DbgLevel was already nonzero when the failure happened.
                 LogData("CheckDbgOutput error : " + ex.Message, "CheckDbgLevel");
             }
+            finally
+            {
+                rkDbgLevel.Close();
+            }
         }
 
         public static void LogData(string log, [CallerMemberName] string memberName = "")
@@ -81,15 +85,17 @@ namespace SidekickPIPESvr.Helper
                 sSource = "aSidekickPiPe";
                 sLog = "Application";
 
-                if(!EventLog.SourceExists(sSource))
-                    EventLog.CreateEventSource(sSource, sLog);
                 try
                 {
+                    // Creating the source needs administrator rights; without them this throws.
+                    if(!EventLog.SourceExists(sSource))
+                        EventLog.CreateEventSource(sSource, sLog);
                     EventLog.WriteEntry(sSource, log, EventLogEntryType.Information);
                 }
                 catch (Exception ex)
                 {
-                    EventLog.WriteEntry(sSource, "Write eventlog failed - " + ex.Message, EventLogEntryType.Error);
+                    // Event-log failures go to Trace only, as writing to the event log may fail again.
+                    Trace.WriteLine("Write eventlog failed - " + ex.Message);
                 }
             }
             if ((DbgLevel & 0x10) == 0x10)
@@ -103,17 +109,20 @@ namespace SidekickPIPESvr.Helper
                         Directory.CreateDirectory(path);
                     }
                     path = CurrentPath + @"\" + file_name;
-                    if (!File.Exists(path))
-                    {
-                        File.Create(path).Close();
-                    }
 
-                    // The lock serializes appends from threads in this process only; other
-                    // processes writing the same file are not covered.
+                    // The lock serializes creating and appending from threads in this process
+                    // only; other processes writing the same file are not covered.
                     lock(_lock2)
-                    using (StreamWriter w = File.AppendText(path))
                     {
-                        w.WriteLine(log);
+                        if (!File.Exists(path))
+                        {
+                            File.Create(path).Close();
+                        }
+
+                        using (StreamWriter w = File.AppendText(path))
+                        {
+                            w.WriteLine(log);
+                        }
                     }
                 }
                 catch (Exception ex)
