@@ -860,7 +860,7 @@ namespace SidekickPIPESvr.Helper
                      new OSD_Interface.HOTKEY(17,"Picture Mode (Standard)",0x0,0, 0x0,0,8920, true,0,0x2C,0),
                      new OSD_Interface.HOTKEY(18,"Picture Mode (sRGB)",0x0,0, 0x0,0,    8921, true,0,0x2C,7),
                      new OSD_Interface.HOTKEY(19,"Input",0x0,0, 0x0,0,                      8923, true,0,0x2D,0),
-                     new OSD_Interface.HOTKEY(21,"Night Vision",0x0,0, 0x0,0, 8826, true,0,0x49,0),
+                     new OSD_Interface.HOTKEY(20,"Night Vision",0x0,0, 0x0,0, 8826, true,0,0x49,0),
                      new OSD_Interface.HOTKEY(-1,"",0x0,0, 0x0,0, 8999, true,0,0,0),
                      new OSD_Interface.HOTKEY(-1,"",0x0,0, 0x0,0, 8999, true,0,0,0),
                      new OSD_Interface.HOTKEY(-1,"",0x0,0, 0x0,0, 8999, true,0,0,0),
@@ -999,7 +999,7 @@ namespace SidekickPIPESvr.Helper
             // Starts name with arg and returns without waiting for the process. Start throws
             // Win32Exception when the file cannot be found, and that exception reaches the caller.
             // Once Start returns, the result is always true.
-            System.Diagnostics.Process proc = new System.Diagnostics.Process();
+            using System.Diagnostics.Process proc = new System.Diagnostics.Process();
             System.Diagnostics.ProcessStartInfo p = new System.Diagnostics.ProcessStartInfo();
 
             p.FileName = name;
@@ -2938,10 +2938,10 @@ namespace SidekickPIPESvr.Helper
             }
 
 
-            // The return value of RegisterHotKey is discarded. This method therefore records the
-            // entry in reg_key and returns true whether or not the system accepted the
-            // combination.
-            RegisterHotKey(hWnd, id, fsModifiers, vk); //register
+            // When the system refuses the combination, for example because another application
+            // holds it, nothing is recorded and false is returned.
+            if (!RegisterHotKey(hWnd, id, fsModifiers, vk)) //register
+                return false;
             REGKEY t = new REGKEY();
             t.ctrl = fsModifiers;
             t.vk_key = vk;
@@ -3270,8 +3270,13 @@ namespace SidekickPIPESvr.Helper
             int j = 0;
 
             // The profile name picks the list to edit by the first suffix found, tested in the
-            // order written. A name with none of these suffixes edits hotkeylist, the type-0 list.
-            if (-1 != hotkey_profile.IndexOf("_1"))
+            // order written, so _10 comes before the _1 it contains. A name with none of these
+            // suffixes edits hotkeylist, the type-0 list.
+            if (-1 != hotkey_profile.IndexOf("_10"))
+            {
+                tmp = hotkeylist10;
+            }
+            else if (-1 != hotkey_profile.IndexOf("_1"))
             {
                 tmp = hotkeylist1;
             }
@@ -3306,10 +3311,6 @@ namespace SidekickPIPESvr.Helper
             else if (-1 != hotkey_profile.IndexOf("_9"))
             {
                 tmp = hotkeylist9;
-            }
-            else if (-1 != hotkey_profile.IndexOf("_10"))
-            {
-                tmp = hotkeylist10;
             }
             else
             {
