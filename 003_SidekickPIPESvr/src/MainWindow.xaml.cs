@@ -242,9 +242,9 @@ namespace SidekickPIPESvr
                                 OSD_DDCCI.SetHotKeyFun(OSD_DDCCI.MonitorDev[0].monitor_hotkey[i].DDC_ID, OSD_DDCCI.MonitorDev[0].monitor_hotkey[i].DDC_value, MonitorDev[0].monitor_hotkey[i].title);
                                 ChangeHotKeyMapDDC_Send2Host(OSD_DDCCI.MonitorDev[0].monitor_hotkey[i].title, OSD_DDCCI.MonitorDev[0].monitor_hotkey[i].DDC_value);
                             }
-                            catch
+                            catch (Exception ex)
                             {
-
+                                Helper.LOGGER.LogData("WndProc error : " + ex.Message, "WndProc");
                             }
                         }
                     }
@@ -328,8 +328,9 @@ namespace SidekickPIPESvr
                     }
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                Helper.LOGGER.LogData("ProcessMessageText error : " + ex.Message, "ProcessMessageText");
             }
         }
 
@@ -453,9 +454,9 @@ namespace SidekickPIPESvr
                     SendCommandToHost(strbuild);
                 }
             }
-            catch
+            catch (Exception ex)
             {
-
+                Helper.LOGGER.LogData("ProcessGet error : " + ex.Message, "ProcessGet");
             }
         }
 
@@ -727,9 +728,9 @@ namespace SidekickPIPESvr
                 }
                 MonitorDev[0] = Act_Monitor;
             }
-            catch
+            catch (Exception ex)
             {
-
+                Helper.LOGGER.LogData("ProcessSet error : " + ex.Message, "ProcessSet");
             }
         }
 
@@ -826,8 +827,9 @@ namespace SidekickPIPESvr
 
                 OSD_DDCCI.Hotkey2Moniter_Load(OSD_DDCCI.Monitor_act_Index);
             }
-            catch
+            catch (Exception ex)
             {
+                Helper.LOGGER.LogData("ProcessHotkeyC7 error : " + ex.Message, "ProcessHotkeyC7");
             }
         }
         void ChangeHotKeyMapDDC_Send2Host(string HotKEy_Title, int value)
