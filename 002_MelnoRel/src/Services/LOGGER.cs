@@ -55,7 +55,14 @@ namespace MelnoRel.Services
                 {
                     if (file.Name.Contains(AppName))
                     {
-                        file.Delete();
+                        try
+                        {
+                            file.Delete();
+                        }
+                        catch (IOException)
+                        {
+                            // A file still open elsewhere, e.g. in another instance, is kept.
+                        }
                     }
                 }
             }
