@@ -13,11 +13,11 @@ namespace AutoPQtest
             {
                 ClassName = args[0];
             }
-            AutoPQService clstemp = new AutoPQService();
-            clstemp.AutoPQ_ON(ClassName);
+            AutoPQService autoPQ = new AutoPQService();
+            autoPQ.AutoPQ_ON(ClassName);
             // Measurement runs until a key is pressed.
             Console.ReadKey();
-            clstemp.AutoPQ_OFF();
+            autoPQ.AutoPQ_OFF();
             Console.ReadKey();
         }
     }
