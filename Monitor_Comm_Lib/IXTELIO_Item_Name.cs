@@ -23,9 +23,9 @@ namespace Monitor_Comm_Lib
             Id = -1;
         }
 
-        public IXTELIO_Item_Name(int id, string str)
+        public IXTELIO_Item_Name(int id, string name)
         {
-            Name = str;
+            Name = name;
             Id = id;
         } 
     }

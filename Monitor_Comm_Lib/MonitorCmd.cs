@@ -1,7 +1,3 @@
-using System;
-using System.Text.Json;
-using System.Text.Json.Serialization;
-
 namespace Monitor_Comm_Lib
 {
     /// <summary>
@@ -33,7 +29,7 @@ namespace Monitor_Comm_Lib
         /// Gives false and a null result for null, empty or whitespace input, and for any exception
         /// during parsing.
         /// </summary>
-        public static bool TryPhase(string s, out MonitorCmd? result)
+        public static bool TryParse(string s, out MonitorCmd? result)
         {
             bool succeed = false;
             result = null;

@@ -29,7 +29,7 @@ namespace Program.Tests
             await connected;
 
             using var reader = new StreamReader(server, Encoding.UTF8);
-            Assert.True(MonitorCmd.TryPhase(reader.ReadLine()!, out var got));
+            Assert.True(MonitorCmd.TryParse(reader.ReadLine()!, out var got));
             Assert.Equal(CMD_Order.Set, got!.Cmd);
             Assert.Equal(184, got.ItemID);
             Assert.Equal(2, got.ItemValue);

@@ -17,7 +17,7 @@ namespace Program.Tests
                 ItemDataOrTemp = "0507",
             };
 
-            Assert.True(MonitorCmd.TryPhase(sent.ToString(), out var got));
+            Assert.True(MonitorCmd.TryParse(sent.ToString(), out var got));
             Assert.NotNull(got);
             Assert.Equal(CMD_Order.Set, got!.Cmd);
             Assert.Equal(CMD_Action.Modify, got.Action);
@@ -27,7 +27,7 @@ namespace Program.Tests
 
             foreach (var text in new[] { "", "   ", "not json" })
             {
-                Assert.False(MonitorCmd.TryPhase(text, out var none));
+                Assert.False(MonitorCmd.TryParse(text, out var none));
                 Assert.Null(none);
             }
         }

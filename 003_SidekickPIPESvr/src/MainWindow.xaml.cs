@@ -262,7 +262,7 @@ namespace SidekickPIPESvr
         {
             try
             {
-                if (!Monitor_Comm_Lib.MonitorCmd.TryPhase(command, out var osd) || osd is null)
+                if (!Monitor_Comm_Lib.MonitorCmd.TryParse(command, out var osd) || osd is null)
                 {
                     return;
                 }
