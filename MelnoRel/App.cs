@@ -133,7 +133,7 @@ namespace MelnoRel
 
             // If the pipe already exists, nothing is launched, and the wait below returns on its
             // first check.
-            if (NamedPipeManager.PipeExists("SidekickPIPE"))
+            if (NamedPipeManager.PipeExists(NamedPipeManager.SidekickPipeName))
             {
                 LOGGER.LogData("SidekickPipeSvr already running – sending init command.");
             }
@@ -176,7 +176,7 @@ namespace MelnoRel
             // Poll until the Sidekick's named pipe is available (max ~30s for process startup)
             waitWin.Show();
             // Polls every 500 ms, so 30_000 ms gives roughly 60 checks.
-            if (!await WaitForPipeAsync("SidekickPIPE", timeoutMs: 30_000))
+            if (!await WaitForPipeAsync(NamedPipeManager.SidekickPipeName, timeoutMs: 30_000))
             {
                 waitWin.Close();
                 LOGGER.LogData("Timeout: SidekickPipeSvr pipe did not appear within 15 s.");
@@ -244,7 +244,7 @@ namespace MelnoRel
             };
             // The returned task is not awaited; any reply is seen only through
             // OnPipeMessageReceived.
-            PipeManager?.SendAsync(cmd.ToString(), "SidekickPIPE", 2_000);
+            PipeManager?.SendAsync(cmd.ToString(), NamedPipeManager.SidekickPipeName, 2_000);
         }
 
         #endregion

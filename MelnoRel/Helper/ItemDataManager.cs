@@ -107,7 +107,7 @@ namespace MelnoRel.Helper
                 };
                 string result = JsonFunc.Serialize(cmd);
 
-                PipeManager?.SendAsync(result, "SidekickPIPE", 2000);
+                PipeManager?.SendAsync(result, NamedPipeManager.SidekickPipeName, 2000);
             }
         }
 
@@ -145,7 +145,7 @@ namespace MelnoRel.Helper
             };
 
             string result = JsonFunc.Serialize(cmd);
-            PipeManager?.SendAsync(result, "SidekickPIPE", 2000);
+            PipeManager?.SendAsync(result, NamedPipeManager.SidekickPipeName, 2000);
         }
     }
 }

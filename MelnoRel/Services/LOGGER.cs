@@ -46,7 +46,7 @@ namespace MelnoRel.Services
             _logDir = Path.GetTempPath().TrimEnd('\\', '/');
 
             // Delete log files on Sundays
-            if ((int)DateTime.Now.DayOfWeek == 0)
+            if (DateTime.Now.DayOfWeek == DayOfWeek.Sunday)
             {
                 DirectoryInfo directoryInfo = new DirectoryInfo(_logDir);
                 FileInfo[] files = directoryInfo.GetFiles();
@@ -69,12 +69,12 @@ namespace MelnoRel.Services
 
             try
             {
-                using RegistryKey hklm = RegistryKey.OpenBaseKey(
+                using RegistryKey hkcu = RegistryKey.OpenBaseKey(
                     RegistryHive.CurrentUser,
                     RegistryView.Registry64);
 
                 // Primary path: app-specific key
-                using (RegistryKey? appKey = hklm.CreateSubKey(RegistryPath, false))
+                using (RegistryKey? appKey = hkcu.CreateSubKey(RegistryPath, false))
                 {
                     if (appKey != null)
                         _dbgLevel = Convert.ToUInt32(appKey.GetValue(LevelValue, 0U));
@@ -83,7 +83,7 @@ namespace MelnoRel.Services
                 // Fallback: shared GCC path
                 if (_dbgLevel == 0)
                 {
-                    using RegistryKey? fallbackKey = hklm.OpenSubKey(FallbackPath);
+                    using RegistryKey? fallbackKey = hkcu.OpenSubKey(FallbackPath);
                     if (fallbackKey != null &&
                         Convert.ToUInt32(fallbackKey.GetValue(FallbackValue, 0U)) == 1)
                         _dbgLevel = FLAG_FILE;
@@ -180,11 +180,11 @@ namespace MelnoRel.Services
             // Persist the new level back to registry
             try
             {
-                using RegistryKey hklm = RegistryKey.OpenBaseKey(
+                using RegistryKey hkcu = RegistryKey.OpenBaseKey(
                     RegistryHive.CurrentUser,
                     RegistryView.Registry64);
 
-                using RegistryKey? key = hklm.CreateSubKey(RegistryPath, true);
+                using RegistryKey? key = hkcu.CreateSubKey(RegistryPath, true);
                 // Stored as a DWord so Initialise reads it back through Convert.ToUInt32.
                 key?.SetValue(LevelValue, level, RegistryValueKind.DWord);
             }

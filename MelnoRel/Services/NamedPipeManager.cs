@@ -85,12 +85,11 @@ namespace MelnoRel.Services
                         // Null means the client closed its end. Each line is one message.
                         if (line is null) break;
 
-                        var msg = line;
                         var app = System.Windows.Application.Current;
                         // Invoke blocks reading until the UI-thread handlers return, so messages
                         // are handled one at a time and in arrival order. When there is no
                         // Application, the line is dropped.
-                        app?.Dispatcher.Invoke(() => MessageReceived?.Invoke(msg));
+                        app?.Dispatcher.Invoke(() => MessageReceived?.Invoke(line));
                     }
                 }
                 catch (OperationCanceledException) { }
