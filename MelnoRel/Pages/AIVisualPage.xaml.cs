@@ -18,7 +18,7 @@ namespace MelnoRel.Pages
         private const double DefaultSaturation = 50;
 
         // (sectionTitleKey, effectDescKey) per mode index
-        static readonly System.ValueTuple<string, string>[] ModeDescriptionKeys =
+        static readonly (string, string)[] ModeDescriptionKeys =
         [
             ("ColorModeStandard",  "ColorModeStandardDesc"),
             ("ColorModeFPS",       "ColorModeFPSDesc"),
@@ -39,8 +39,8 @@ namespace MelnoRel.Pages
         {
             // Indexes the table directly, so an idx outside 0..12 throws. ModeBtn_Click checks the
             // range before calling this.
-            var (titleKey, desciptionKey) = ModeDescriptionKeys[idx];
-            return $"{LanguageService.Get(titleKey)} ---- {LanguageService.Get(desciptionKey)}";
+            var (titleKey, descriptionKey) = ModeDescriptionKeys[idx];
+            return $"{LanguageService.Get(titleKey)} ---- {LanguageService.Get(descriptionKey)}";
         }
 
         private bool _PageInit = false;
@@ -71,9 +71,9 @@ namespace MelnoRel.Pages
         /// Only packages with Id 2 update this page. The manager raises this handler on the UI
         /// thread, so the Invoke below runs inline.
         /// </summary>
-        private void OnPipeMessageReceived(string obj)
+        private void OnPipeMessageReceived(string message)
         {
-            MonitorPkg? pkg = JsonFunc.Deserialize<MonitorPkg>(obj);
+            MonitorPkg? pkg = JsonFunc.Deserialize<MonitorPkg>(message);
             if (pkg == null)
                 return;
 
@@ -170,9 +170,9 @@ namespace MelnoRel.Pages
         private void ColorTempPresets_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
             if (!_PageInit) return;
-            ComboBox slider = (ComboBox)sender;
+            ComboBox combo = (ComboBox)sender;
             // Tag holds the item ID in hex: "D1" → 209.
-            ItemDataManager.SetItem(Convert.ToInt32((string)slider.Tag, 16), slider.SelectedIndex);
+            ItemDataManager.SetItem(Convert.ToInt32((string)combo.Tag, 16), combo.SelectedIndex);
         }
 
         private void Slider_PreviewMouseLeftButtonUp(object sender, MouseButtonEventArgs e)

@@ -58,9 +58,9 @@ namespace MelnoRel.Pages
         /// Dispatcher.Invoke runs the control updates on the UI thread, because this handler may be
         /// called from another thread.
         /// </summary>
-        private void PipeManager_MessageReceived(string obj)
+        private void PipeManager_MessageReceived(string message)
         {
-            MonitorPkg? pkg = JsonFunc.Deserialize<MonitorPkg>(obj);
+            MonitorPkg? pkg = JsonFunc.Deserialize<MonitorPkg>(message);
             // Only packages with Id 3 are handled, and only their first item is read.
             if (pkg != null && pkg.Id == 3)
             {
@@ -84,7 +84,7 @@ namespace MelnoRel.Pages
                             ctrls[pkg.Items[0].ItemValue].IsChecked = true;
                             break;
                         case 0x00B4: // 180
-                            CorsshairColorToggle.IsChecked = Convert.ToBoolean(pkg.Items[0].ItemValue);
+                            CrosshairColorToggle.IsChecked = Convert.ToBoolean(pkg.Items[0].ItemValue);
                             break;
                         case 0x00B5: // 181
                             AMToggle.IsChecked = Convert.ToBoolean(pkg.Items[0].ItemValue);
@@ -112,14 +112,14 @@ namespace MelnoRel.Pages
                 });
             }
             // Every message is logged, including ones this page ignores.
-            LOGGER.LogData("GameAssistPage received message: " + obj);
+            LOGGER.LogData("GameAssistPage received message: " + message);
         }
         private void UpdateUI()
         {
             _PageInit = false;
 
             ClonedViewToggle.IsChecked = Convert.ToBoolean(ItemDataManager.GetValue(0x00B1));
-            CorsshairColorToggle.IsChecked = Convert.ToBoolean(ItemDataManager.GetValue(0x00B4));
+            CrosshairColorToggle.IsChecked = Convert.ToBoolean(ItemDataManager.GetValue(0x00B4));
             AMToggle.IsChecked = Convert.ToBoolean(ItemDataManager.GetValue(0x00B5));
             RRToggle.IsChecked = Convert.ToBoolean(ItemDataManager.GetValue(0x00B7));
             TransparencySlider.Value = ItemDataManager.GetValue(0x00B2);
@@ -269,12 +269,8 @@ namespace MelnoRel.Pages
 
             var tag = (string)toggle.Tag;
             var itemId = Convert.ToInt32(tag, 16);
-            var nullable = new bool?(toggle.IsChecked);
-            if(nullable != null)
-            {
-                // Sends true as 1 and false as 0.
-                ItemDataManager.SetItem(itemId, Convert.ToInt32(nullable!));
-            }
+            // Sends true as 1 and false as 0.
+            ItemDataManager.SetItem(itemId, Convert.ToInt32(toggle.IsChecked));
         }
         // Transparency slider
         private void Slider_DragCompleted(object sender, System.Windows.Controls.Primitives.DragCompletedEventArgs e)

@@ -112,10 +112,8 @@ namespace MelnoRel.Pages
             // Tag holds the item id in hex, so "A5" becomes 0xA5 (165), the same id Page_Loaded
             // reads for this control.
             int item = Convert.ToInt32((string)toggle.Tag, 16);
-            // An indeterminate (null) state sends nothing, while true and false go out as 1 and 0.
-            bool? isChecked = toggle.IsChecked;
-            if (isChecked.HasValue)
-                ItemDataManager.SetItem(item, Convert.ToInt32(isChecked));
+            // Sends true as 1 and false as 0.
+            ItemDataManager.SetItem(item, Convert.ToInt32(toggle.IsChecked));
         }
 
         private void APL_Combo_SelectionChanged(object sender, SelectionChangedEventArgs e)
