@@ -34,9 +34,9 @@ public partial class HotkeySetupPage : UserControl
         },
     };
 
-    public ObservableCollection<IXTELIO_Item_Name> funcKey { get; set; } = new();
-    public ObservableCollection<IXTELIO_Item_Name> ctrlKey { get; set; } = new();
-    public ObservableCollection<IXTELIO_Item_Name> keyName { get; set; } = new();
+    public ObservableCollection<IXTELIO_Item_Name> KeyItems { get; set; } = new();
+    public ObservableCollection<IXTELIO_Item_Name> ModifierItems { get; set; } = new();
+    public ObservableCollection<IXTELIO_Item_Name> FunctionItems { get; set; } = new();
 
     public HotkeySetupPage()
     {
@@ -44,54 +44,54 @@ public partial class HotkeySetupPage : UserControl
 
 
         // 初始化下拉选单内容
-        var ixteLio_Item = ItemDataManager.GetItem(198);
+        var monitorItem = ItemDataManager.GetItem(198);
         // If an item is missing, its combo box is left without choices.
-        if (ixteLio_Item != null)
+        if (monitorItem != null)
         {
-            var list = JsonFunc.Deserialize<List<IXTELIO_Item_Name>>(ixteLio_Item.ItemDateOrTemplate);
-            funcKey.Clear();
+            var list = JsonFunc.Deserialize<List<IXTELIO_Item_Name>>(monitorItem.ItemDateOrTemplate);
+            KeyItems.Clear();
             foreach (var item in list)
             {
-                funcKey.Add(item);
+                KeyItems.Add(item);
             }
-            DialogKey.ItemsSource = funcKey;
+            DialogKey.ItemsSource = KeyItems;
         }
 
-        ixteLio_Item = ItemDataManager.GetItem(197);
-        if (ixteLio_Item != null)
+        monitorItem = ItemDataManager.GetItem(197);
+        if (monitorItem != null)
         {
-            var list = JsonFunc.Deserialize<List<IXTELIO_Item_Name>>(ixteLio_Item.ItemDateOrTemplate);
-            ctrlKey.Clear();
+            var list = JsonFunc.Deserialize<List<IXTELIO_Item_Name>>(monitorItem.ItemDateOrTemplate);
+            ModifierItems.Clear();
             foreach (var item in list)
             {
-                ctrlKey.Add(item);
+                ModifierItems.Add(item);
             }
-            DialogModifier.ItemsSource = ctrlKey;
+            DialogModifier.ItemsSource = ModifierItems;
         }
 
-        ixteLio_Item = ItemDataManager.GetItem(196);
-        if (ixteLio_Item != null)
+        monitorItem = ItemDataManager.GetItem(196);
+        if (monitorItem != null)
         {
-            var list = JsonFunc.Deserialize<List<IXTELIO_Item_Name>>(ixteLio_Item.ItemDateOrTemplate);
-            keyName.Clear();
+            var list = JsonFunc.Deserialize<List<IXTELIO_Item_Name>>(monitorItem.ItemDateOrTemplate);
+            FunctionItems.Clear();
             foreach (var item in list)
             {
-                keyName.Add(item);
+                FunctionItems.Add(item);
             }
-            DialogAction.ItemsSource = keyName;
+            DialogAction.ItemsSource = FunctionItems;
         }
 
         // 初始化热键，如果配置中存在热键配置，直接从配置加载，否则使用实例配置
-        ixteLio_Item = ItemDataManager.GetItem(199);
-        if (ixteLio_Item != null)
+        monitorItem = ItemDataManager.GetItem(199);
+        if (monitorItem != null)
         {
-            var list = JsonFunc.Deserialize<List<HotKeyItem>>(ixteLio_Item.ItemDateOrTemplate);
+            var list = JsonFunc.Deserialize<List<HotKeyItem>>(monitorItem.ItemDateOrTemplate);
             _hotkeys.Clear();
             foreach (var item in list)
             {
-                // The stored indices point into ctrlKey and funcKey, so those lists must be loaded
+                // The stored indices point into ModifierItems and KeyItems, so those lists must be loaded
                 // first and keep the same order as when the indices were saved.
-                _hotkeys.Add(new GHotkeyItem { Function = item.Name, KeyCombo = ctrlKey[item.Combo1Select].Name + "+" + funcKey[item.Combo2Select].Name });
+                _hotkeys.Add(new GHotkeyItem { Function = item.Name, KeyCombo = ModifierItems[item.Combo1Select].Name + "+" + KeyItems[item.Combo2Select].Name });
             }
         }
         else
@@ -211,7 +211,7 @@ public partial class HotkeySetupPage : UserControl
         // Pick a free combination so the user doesn't immediately hit a conflict
         var free = FindFreeComboIndices();
         // With no free combination, all three selections fall back to the first entry.
-        DialogAction.SelectedIndex = free?.ab ?? 0;
+        DialogAction.SelectedIndex = free?.action ?? 0;
         DialogModifier.SelectedIndex = free?.ctrl ?? 0;
         DialogKey.SelectedIndex = free?.key ?? 0;
         DialogErrorText.Visibility = Visibility.Collapsed;
@@ -223,26 +223,26 @@ public partial class HotkeySetupPage : UserControl
     /// action paired with the first unused combination. It returns null when every action is
     /// assigned or every combination is taken.
     /// </summary>
-    private (int ab, int ctrl, int key)? FindFreeComboIndices()
+    private (int action, int ctrl, int key)? FindFreeComboIndices()
     {
         var takenFunctions = new HashSet<string>(_hotkeys.Select(h => h.Function));
         var takenCombos = new HashSet<string>(_hotkeys.Select(h => h.KeyCombo));
 
-        for (int ab = 0; ab < (keyName?.Count ?? 0); ab++)
+        for (int action = 0; action < (FunctionItems?.Count ?? 0); action++)
         {
-            var actionName = keyName![ab].Name ?? "";
+            var actionName = FunctionItems![action].Name ?? "";
             if (takenFunctions.Contains(actionName)) continue;
 
-            for (int ctrl = 0; ctrl < (ctrlKey?.Count ?? 0); ctrl++)
+            for (int ctrl = 0; ctrl < (ModifierItems?.Count ?? 0); ctrl++)
             {
-                var ctrlName = ctrlKey![ctrl].Name ?? "";
-                for (int key = 0; key < (funcKey?.Count ?? 0); key++)
+                var ctrlName = ModifierItems![ctrl].Name ?? "";
+                for (int key = 0; key < (KeyItems?.Count ?? 0); key++)
                 {
                     // This builds the same "modifier+key" text format as KeyCombo so the set
                     // lookup matches.
-                    var combo = ctrlName + "+" + funcKey![key].Name;
+                    var combo = ctrlName + "+" + KeyItems![key].Name;
                     if (!takenCombos.Contains(combo))
-                        return (ab, ctrl, key);
+                        return (action, ctrl, key);
                 }
             }
         }
@@ -256,9 +256,9 @@ public partial class HotkeySetupPage : UserControl
 
     private void DialogSave_Click(object sender, RoutedEventArgs e)
     {
-        var function = DialogAction.SelectedItem is IXTELIO_Item_Name ixtelio1 ? ixtelio1.Name?.ToString() ?? "" : "";
-        var ctrl = DialogModifier.SelectedItem is IXTELIO_Item_Name ixtelio2 ? ixtelio2.Name?.ToString() ?? "" : "";
-        var key = DialogKey.SelectedItem is IXTELIO_Item_Name ixtelio3 ? ixtelio3.Name?.ToString() ?? "" : "";
+        var function = DialogAction.SelectedItem is IXTELIO_Item_Name actionItem ? actionItem.Name ?? "" : "";
+        var ctrl = DialogModifier.SelectedItem is IXTELIO_Item_Name modifierItem ? modifierItem.Name ?? "" : "";
+        var key = DialogKey.SelectedItem is IXTELIO_Item_Name keyItem ? keyItem.Name ?? "" : "";
         var keyCombo = ctrl + "+" + key;
 
         var listStr = "";
@@ -319,62 +319,61 @@ public partial class HotkeySetupPage : UserControl
 
     }
 
-private void Combobox_SelectionChanged(object sender, SelectionChangedEventArgs e)
-{
-// SelectionChanged can fire while InitializeComponent is still building the combo boxes, before
-// DialogSaveBtn and the later combos are assigned, so nothing is checked until all of them exist.
-if (DialogSaveBtn == null) return;
-if (DialogModifier == null || DialogKey == null || DialogAction == null) return;
-try
-{
-    var function = DialogAction.SelectedItem is IXTELIO_Item_Name ixtelio1 ? ixtelio1.Name?.ToString() ?? "" : "";
-    var ctrl = DialogModifier.SelectedItem is IXTELIO_Item_Name ixtelio2 ? ixtelio2.Name?.ToString() ?? "" : "";
-    var key = DialogKey.SelectedItem is IXTELIO_Item_Name ixtelio3 ? ixtelio3.Name?.ToString() ?? "" : "";
-    var keyCombo = ctrl + "+" + key;
-
-    var newItem = new GHotkeyItem { Function = function, KeyCombo = keyCombo };
-    if (_editingItem != null)
+    private void Combobox_SelectionChanged(object sender, SelectionChangedEventArgs e)
     {
-        // Editing: only allow save when the new combo isn't taken by any item
-        var conflict = _hotkeys.FirstOrDefault(x => x.KeyCombo == keyCombo);
-        if (conflict != null)
+        // SelectionChanged can fire while InitializeComponent is still building the combo boxes, before
+        // DialogSaveBtn and the later combos are assigned, so nothing is checked until all of them exist.
+        if (DialogSaveBtn == null) return;
+        if (DialogModifier == null || DialogKey == null || DialogAction == null) return;
+        try
         {
-            DialogSaveBtn.IsEnabled = false;
-            DialogErrorText.Visibility = Visibility.Visible;
-        }
-        else
-        {
-            DialogSaveBtn.IsEnabled = true;
-            DialogErrorText.Visibility = Visibility.Collapsed;
-        }
-    }
-    else if (IsKeyComboTaken(function, keyCombo))
-    {
-        DialogSaveBtn.IsEnabled = false;
-        DialogErrorText.Visibility = Visibility.Visible;
-    }
-    else
-    {
-        DialogSaveBtn.IsEnabled = true;
-        DialogErrorText.Visibility = Visibility.Collapsed;
-    }
-}
-catch (Exception)
-{
-}
-}
+            var function = DialogAction.SelectedItem is IXTELIO_Item_Name actionItem ? actionItem.Name ?? "" : "";
+            var ctrl = DialogModifier.SelectedItem is IXTELIO_Item_Name modifierItem ? modifierItem.Name ?? "" : "";
+            var key = DialogKey.SelectedItem is IXTELIO_Item_Name keyItem ? keyItem.Name ?? "" : "";
+            var keyCombo = ctrl + "+" + key;
 
-private bool IsKeyComboTaken(string function, string keyCombo)
-{
-foreach (var item in _hotkeys)
-{
-    // When adding, a function may hold only one shortcut, so a match on either the function or the
-    // combination blocks saving.
-    if (item.KeyCombo == keyCombo || item.Function == function)
-        return true;
-}
-return false;
-}
+            if (_editingItem != null)
+            {
+                // Editing: only allow save when the new combo isn't taken by any item
+                var conflict = _hotkeys.FirstOrDefault(x => x.KeyCombo == keyCombo);
+                if (conflict != null)
+                {
+                    DialogSaveBtn.IsEnabled = false;
+                    DialogErrorText.Visibility = Visibility.Visible;
+                }
+                else
+                {
+                    DialogSaveBtn.IsEnabled = true;
+                    DialogErrorText.Visibility = Visibility.Collapsed;
+                }
+            }
+            else if (IsKeyComboTaken(function, keyCombo))
+            {
+                DialogSaveBtn.IsEnabled = false;
+                DialogErrorText.Visibility = Visibility.Visible;
+            }
+            else
+            {
+                DialogSaveBtn.IsEnabled = true;
+                DialogErrorText.Visibility = Visibility.Collapsed;
+            }
+        }
+        catch (Exception)
+        {
+        }
+    }
+
+    private bool IsKeyComboTaken(string function, string keyCombo)
+    {
+        foreach (var item in _hotkeys)
+        {
+            // When adding, a function may hold only one shortcut, so a match on either the function or the
+            // combination blocks saving.
+            if (item.KeyCombo == keyCombo || item.Function == function)
+                return true;
+        }
+        return false;
+    }
 
     // ── Monitor Button: direction selection ──
     private void MonitorDirSelect_Click(object sender, RoutedEventArgs e)
@@ -456,7 +455,7 @@ return false;
         // The first item whose Name matches is selected; with no match the first item is selected.
         foreach (IXTELIO_Item_Name item in box.Items)
         {
-            if (item.Name?.ToString() == text)
+            if (item.Name == text)
             {
                 box.SelectedItem = item;
                 return;
