@@ -301,7 +301,7 @@ namespace SidekickPIPESvr
                 else
                 {
                     // From old AIPQ control Ambient light, PIPE Server should update to current!!!
-                    if (!Helper.MonitorPkg.TryPhase(command, out var oAmbientLight) || oAmbientLight == null)
+                    if (!Helper.MonitorPkg.TryParse(command, out var oAmbientLight) || oAmbientLight == null)
                     {
                         return;
                     }
@@ -373,7 +373,7 @@ namespace SidekickPIPESvr
                 {
                     items.Add(new Helper.MonitorItemS() { ItemID = 160, ItemName = MonitorDev[0].model_name_extra });
                     items.Add(new Helper.MonitorItemS() { ItemID = 161, ItemName = MonitorDev[0].model_description });
-                    items.Add(new Helper.MonitorItemS() { ItemID = 162, ItemName = MonitorDev[0].resoulition });
+                    items.Add(new Helper.MonitorItemS() { ItemID = 162, ItemName = MonitorDev[0].resolution });
                     items.Add(new Helper.MonitorItemS() { ItemID = 163, ItemName = MonitorDev[0].HZ });
 
                     Fill_ID0(165, 174, ref items);
@@ -825,21 +825,21 @@ namespace SidekickPIPESvr
                     OSD_DDCCI.RefreshHOTKEY("HOTKEY_9.xml", (int)osd.Action, ItemOut.Id, ItemOut.Name, ItemOut.Combo1Select, ItemOut.Combo2Select);
                 }
 
-                OSD_DDCCI.Hotkey2Moniter_Load(OSD_DDCCI.Monitor_act_Index);
+                OSD_DDCCI.Hotkey2Monitor_Load(OSD_DDCCI.Monitor_act_Index);
             }
             catch (Exception ex)
             {
                 Helper.LOGGER.LogData("ProcessHotkeyC7 error : " + ex.Message, "ProcessHotkeyC7");
             }
         }
-        void ChangeHotKeyMapDDC_Send2Host(string HotKEy_Title, int value)
+        void ChangeHotKeyMapDDC_Send2Host(string hotkeyTitle, int value)
         {
             Helper.MonitorPkg HelpOut = new Helper.MonitorPkg();
             List<Helper.MonitorItemS> items = new List<Helper.MonitorItemS>();
             byte ItemCode = 0;
             int GroupCode = 0;
             string GroupName = "";
-            switch (HotKEy_Title)
+            switch (hotkeyTitle)
             {
                 case "Timer (Start/Reset)":
                 case "Timer (OFF)":

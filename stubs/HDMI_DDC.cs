@@ -45,7 +45,7 @@ namespace SidekickPIPESvr.Helper
             PictureMode, Page, Input, Gamma, OverDrive, SuperResolution, AISensor, FreeSync, AIM,
             Refresh, Crosshair, EagleEye, NightVision, HUD, CrosshairColorAdapt, OverlayTransparency,
             OSDTrans, OSDDisplayTime, InfoLocation, StaticControl, PixelShift, SubLogoDim, CornerDim,
-            APLStabilze, PixelCleanStart, AutoAwake, PrivacyAlert, EyeCareReminder, GameTimer,
+            APLStabilize, PixelCleanStart, AutoAwake, PrivacyAlert, EyeCareReminder, GameTimer,
             TimerDirection, TimerRun
         }
 
@@ -76,7 +76,7 @@ namespace SidekickPIPESvr.Helper
             CurrentPixelShift = Get(h, Register.PixelShift),
             CurrentSubLogoDim = Get(h, Register.SubLogoDim),
             CurrentConerDim = Get(h, Register.CornerDim),
-            CurrentAPLStabilize = Get(h, Register.APLStabilze),
+            CurrentAPLStabilize = Get(h, Register.APLStabilize),
             CurrentPresentPrivacyProtection = Get(h, Register.AutoAwake),
             CurrentScreenPrivacyAlert = Get(h, Register.PrivacyAlert),
             CurrentEyeCareReminder = Get(h, Register.EyeCareReminder),
@@ -149,8 +149,8 @@ namespace SidekickPIPESvr.Helper
         public static ushort GetOLEDCareSubLogoDimOnOff(IntPtr h) => Get(h, Register.SubLogoDim);
         public static void SetOLEDCareCornerDimOnOff(IntPtr h, byte value) => Set(h, Register.CornerDim, value);
         public static ushort GetOLEDCareCornerDimOnOff(IntPtr h) => Get(h, Register.CornerDim);
-        public static void SetOLEDCareAPLStabilzeOnOff(IntPtr h, byte value) => Set(h, Register.APLStabilze, value);
-        public static ushort GetOLEDCareAPLStabilzeOnOff(IntPtr h) => Get(h, Register.APLStabilze);
+        public static void SetOLEDCareAPLStabilzeOnOff(IntPtr h, byte value) => Set(h, Register.APLStabilize, value);
+        public static ushort GetOLEDCareAPLStabilzeOnOff(IntPtr h) => Get(h, Register.APLStabilize);
         public static void SetOLEDCarePixelCleanStartOnOff(IntPtr h, byte value) => Set(h, Register.PixelCleanStart, value);
         public static ushort GetOLEDCarePixelCleanStartOnOff(IntPtr h) => Get(h, Register.PixelCleanStart);
         public static void SetOLEDCareAutoAwakeOnOff(IntPtr h, byte value) => Set(h, Register.AutoAwake, value);

@@ -92,7 +92,7 @@ namespace Program.Tests
         public void HotkeyProfileKeepsAppliedKeysAndDropsPausedOnes()
         {
             _osd.RefreshHOTKEY("HOTKEY_1.xml", 1, 0, "Brightness +", 1, 10);
-            _osd.Hotkey2Moniter_Load(0);
+            _osd.Hotkey2Monitor_Load(0);
             var applied = Hotkey("Brightness +");
             Assert.Equal(1, applied.selected);
             Assert.Equal(2, applied.ctrl);
@@ -101,11 +101,11 @@ namespace Program.Tests
             Assert.Equal(10, applied.vk_key_combo_id);
 
             _osd.RefreshHOTKEY("HOTKEY_1.xml", 3, 0, "Brightness +", 1, 10);
-            _osd.Hotkey2Moniter_Load(0);
+            _osd.Hotkey2Monitor_Load(0);
             Assert.Equal(0, Hotkey("Brightness +").selected);
 
             File.WriteAllText("HOTKEY_1.xml", "not xml");
-            _osd.Hotkey2Moniter_Load(0);
+            _osd.Hotkey2Monitor_Load(0);
             var profile = new XmlDocument();
             profile.Load("HOTKEY_1.xml");
             Assert.Equal("body", profile.DocumentElement!.Name);
@@ -115,7 +115,7 @@ namespace Program.Tests
             Environment.SetEnvironmentVariable("MONITOR_MODELS", "IXTELIO321C,IXTELIO2750");
             var two = new OSD_Interface();
             two.GetMonitorAllInfo();
-            two.Hotkey2Moniter_Load(1);
+            two.Hotkey2Monitor_Load(1);
             Assert.Equal("SELTEVIA Elite FO32U24G", two.MonitorDev[0].model_name_extra);
             Assert.Equal(15, two.MonitorDev[1].monitor_hotkey.Count);
         }
@@ -133,7 +133,7 @@ namespace Program.Tests
             var pkg = new MonitorPkg { Id = 3, Name = "Game" };
             pkg.Items.Add(new MonitorItemS { ItemID = 184, ItemValue = 2, ItemDefaultValue = 0x0507 });
 
-            Assert.True(MonitorPkg.TryPhase(JsonFunc.Serialize(pkg), out var got));
+            Assert.True(MonitorPkg.TryParse(JsonFunc.Serialize(pkg), out var got));
             Assert.Equal(3, got.Id);
             Assert.Equal("Game", got.Name);
             var item = Assert.Single(got.Items);
@@ -141,7 +141,7 @@ namespace Program.Tests
             Assert.Equal(2, item.ItemValue);
             Assert.Equal(0x0507, item.ItemDefaultValue);
 
-            Assert.False(MonitorPkg.TryPhase("  ", out var none));
+            Assert.False(MonitorPkg.TryParse("  ", out var none));
             Assert.Null(none);
         }
     }

@@ -47,7 +47,7 @@ namespace SidekickPIPESvr.Helper
         /// Returns false with result null for null, empty or whitespace input and for any exception
         /// from deserialization. Otherwise it returns true with the deserialized package.
         /// </summary>
-        public static bool TryPhase(string s, out MonitorPkg result)
+        public static bool TryParse(string s, out MonitorPkg result)
         {
             bool r = false;
             result = null;

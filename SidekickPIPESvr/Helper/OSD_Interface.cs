@@ -248,7 +248,7 @@ namespace SidekickPIPESvr.Helper
         /// <summary>
         /// 快速切換功能表型態
         /// </summary>
-        public struct Qucik_Switch
+        public struct Quick_Switch
         {
             /// <summary>
             /// id is the menu position, and -1 ends the menu in QuickSWTMP. command_value is the
@@ -259,7 +259,7 @@ namespace SidekickPIPESvr.Helper
             public int alpha_id;
             public int command_value;
 
-            public Qucik_Switch(int id, string alpha,int alpha_id,int command_value)
+            public Quick_Switch(int id, string alpha,int alpha_id,int command_value)
             {
                 this.id = id;
                 this.alpha = alpha;
@@ -283,7 +283,7 @@ namespace SidekickPIPESvr.Helper
             /// </summary>
             public string model_description;
             public string model_name_extra;
-            public string resoulition;
+            public string resolution;
             public string HZ;
             public int HW_PQ;
             public int Scaler_number;
@@ -304,7 +304,7 @@ namespace SidekickPIPESvr.Helper
             public IntPtr m_handle;
             public int current_picture_mode;
             public int Quick_SW_Type;
-            public List<Qucik_Switch> quick_sw;
+            public List<Quick_Switch> quick_sw;
             public int HOTKEY_Type;
             public List<HOTKEY> monitor_hotkey;
             public string fw_version;
@@ -315,7 +315,7 @@ namespace SidekickPIPESvr.Helper
         /// iMode is the EnumDisplaySettings mode number of the first mode with this width, height,
         /// bit depth and frequency.
         /// </summary>
-        public struct Resulution_Freq
+        public struct Resolution_Freq
         {
             public int width;
             public int height;
@@ -333,7 +333,7 @@ namespace SidekickPIPESvr.Helper
             public string ddDeviceName;
             public string DisplayName;
             public int Resolution_Index;
-            public List<Resulution_Freq> Res_Freq;
+            public List<Resolution_Freq> Res_Freq;
         }
 
         public enum HotkeyIndex
@@ -1677,7 +1677,7 @@ namespace SidekickPIPESvr.Helper
                     return mover.model_description;
 
                 case 0xa2://resolution
-                    return mover.resoulition;
+                    return mover.resolution;
 
                 case 0xa3://refresh rate
                     return mover.HZ;
@@ -2232,411 +2232,411 @@ namespace SidekickPIPESvr.Helper
         /// <summary>
         /// 快速切換功能表結構
         /// </summary>
-        public static Qucik_Switch[,] Quick_Switch_Type = new Qucik_Switch[,] {
+        public static Quick_Switch[,] Quick_Switch_Type = new Quick_Switch[,] {
             {/*type 0*/
-                         new Qucik_Switch(0,"Aim Stabilizer",3,0),
-                         new Qucik_Switch(1,"Black eQualizer",4,1),
-                         new Qucik_Switch(2,"Low Blue Light",5,2),
-                         new Qucik_Switch(3,"Volume",6,3),
-                         new Qucik_Switch(4,"Input",7,4),
-                         new Qucik_Switch(5,"Contrast",8,5),
-                         new Qucik_Switch(6,"Brightness",9,6),
-                         new Qucik_Switch(7,"Picture Mode",10,7),
-                         new Qucik_Switch(-1,"",3,0),
-                         new Qucik_Switch(-1,"",4,1),
-                         new Qucik_Switch(-1,"",5,2),
-                         new Qucik_Switch(-1,"",6,3),
-                         new Qucik_Switch(-1,"",7,4),
-                         new Qucik_Switch(-1,"",8,5),
+                         new Quick_Switch(0,"Aim Stabilizer",3,0),
+                         new Quick_Switch(1,"Black eQualizer",4,1),
+                         new Quick_Switch(2,"Low Blue Light",5,2),
+                         new Quick_Switch(3,"Volume",6,3),
+                         new Quick_Switch(4,"Input",7,4),
+                         new Quick_Switch(5,"Contrast",8,5),
+                         new Quick_Switch(6,"Brightness",9,6),
+                         new Quick_Switch(7,"Picture Mode",10,7),
+                         new Quick_Switch(-1,"",3,0),
+                         new Quick_Switch(-1,"",4,1),
+                         new Quick_Switch(-1,"",5,2),
+                         new Quick_Switch(-1,"",6,3),
+                         new Quick_Switch(-1,"",7,4),
+                         new Quick_Switch(-1,"",8,5),
             },
 
             {/*type 1*/
-                         new Qucik_Switch(0,"Aim Stabilizer",3,0),
-                         new Qucik_Switch(1,"Black eQualizer",4,1),
-                         new Qucik_Switch(2,"Low Blue Light",5,2),
-                         new Qucik_Switch(3,"Volume",6,3),
-                         new Qucik_Switch(4,"Input",7,4),
-                         new Qucik_Switch(5,"Contrast",8,5),
-                         new Qucik_Switch(6,"Brightness",9,6),
-                         new Qucik_Switch(7,"Picture Mode",10,7),
-                         new Qucik_Switch(8,"KVM+",11,8),
-                         new Qucik_Switch(-1,"",4,1),
-                         new Qucik_Switch(-1,"",3,0),
-                         new Qucik_Switch(-1,"",4,1),
-                         new Qucik_Switch(-1,"",5,2),
-                         new Qucik_Switch(-1,"",6,3),
+                         new Quick_Switch(0,"Aim Stabilizer",3,0),
+                         new Quick_Switch(1,"Black eQualizer",4,1),
+                         new Quick_Switch(2,"Low Blue Light",5,2),
+                         new Quick_Switch(3,"Volume",6,3),
+                         new Quick_Switch(4,"Input",7,4),
+                         new Quick_Switch(5,"Contrast",8,5),
+                         new Quick_Switch(6,"Brightness",9,6),
+                         new Quick_Switch(7,"Picture Mode",10,7),
+                         new Quick_Switch(8,"KVM+",11,8),
+                         new Quick_Switch(-1,"",4,1),
+                         new Quick_Switch(-1,"",3,0),
+                         new Quick_Switch(-1,"",4,1),
+                         new Quick_Switch(-1,"",5,2),
+                         new Quick_Switch(-1,"",6,3),
 
             },
 
             {/*type 2*/
-                         new Qucik_Switch(0,"Aim Stabilizer",3,0),
-                         new Qucik_Switch(1,"Black eQualizer",4,1),
-                         new Qucik_Switch(2,"Volume",6,3),
-                         new Qucik_Switch(3,"Input",7,4),
-                         new Qucik_Switch(4,"Contrast",8,5),
-                         new Qucik_Switch(5,"Brightness",9,6),
-                         new Qucik_Switch(6,"Picture Mode",10,7),
-                         new Qucik_Switch(7,"KVM+",11,8),
-                         new Qucik_Switch(-1,"",3,0),
-                         new Qucik_Switch(-1,"",4,1),
-                         new Qucik_Switch(-1,"",5,2),
-                         new Qucik_Switch(-1,"",6,3),
-                         new Qucik_Switch(-1,"",7,4),
-                         new Qucik_Switch(-1,"",8,5),
+                         new Quick_Switch(0,"Aim Stabilizer",3,0),
+                         new Quick_Switch(1,"Black eQualizer",4,1),
+                         new Quick_Switch(2,"Volume",6,3),
+                         new Quick_Switch(3,"Input",7,4),
+                         new Quick_Switch(4,"Contrast",8,5),
+                         new Quick_Switch(5,"Brightness",9,6),
+                         new Quick_Switch(6,"Picture Mode",10,7),
+                         new Quick_Switch(7,"KVM+",11,8),
+                         new Quick_Switch(-1,"",3,0),
+                         new Quick_Switch(-1,"",4,1),
+                         new Quick_Switch(-1,"",5,2),
+                         new Quick_Switch(-1,"",6,3),
+                         new Quick_Switch(-1,"",7,4),
+                         new Quick_Switch(-1,"",8,5),
             },
 
             {/*type 3*/
-                         new Qucik_Switch(0,"Aim Stabilizer",3,0),
-                         new Qucik_Switch(1,"Black eQualizer",4,1),
-                         new Qucik_Switch(2,"Volume",6,3),
-                         new Qucik_Switch(3,"Audio",-1,9),
-                         new Qucik_Switch(4,"Input",7,4),
-                         new Qucik_Switch(5,"Contrast",8,5),
-                         new Qucik_Switch(6,"Brightness",9,6),
-                         new Qucik_Switch(7,"Picture Mode",10,7),
-                         new Qucik_Switch(8,"KVM+",11,8),
-                         new Qucik_Switch(-1,"",4,1),
-                         new Qucik_Switch(-1,"",5,2),
-                         new Qucik_Switch(-1,"",6,3),
-                         new Qucik_Switch(-1,"",7,4),
-                         new Qucik_Switch(-1,"",8,5),
+                         new Quick_Switch(0,"Aim Stabilizer",3,0),
+                         new Quick_Switch(1,"Black eQualizer",4,1),
+                         new Quick_Switch(2,"Volume",6,3),
+                         new Quick_Switch(3,"Audio",-1,9),
+                         new Quick_Switch(4,"Input",7,4),
+                         new Quick_Switch(5,"Contrast",8,5),
+                         new Quick_Switch(6,"Brightness",9,6),
+                         new Quick_Switch(7,"Picture Mode",10,7),
+                         new Quick_Switch(8,"KVM+",11,8),
+                         new Quick_Switch(-1,"",4,1),
+                         new Quick_Switch(-1,"",5,2),
+                         new Quick_Switch(-1,"",6,3),
+                         new Quick_Switch(-1,"",7,4),
+                         new Quick_Switch(-1,"",8,5),
             },
 
             {/*type 4*/
-                         new Qucik_Switch(0,"Black eQualizer",4,1),
-                         new Qucik_Switch(1,"Volume",6,3),
-                         new Qucik_Switch(2,"Audio",-1,9),
-                         new Qucik_Switch(3,"Input",7,4),
-                         new Qucik_Switch(4,"Contrast",8,5),
-                         new Qucik_Switch(5,"Brightness",9,6),
-                         new Qucik_Switch(6,"Picture Mode",10,7),
-                         new Qucik_Switch(7,"KVM+",11,8),
-                         new Qucik_Switch(-1,"",3,0),
-                         new Qucik_Switch(-1,"",4,1),
-                         new Qucik_Switch(-1,"",5,2),
-                         new Qucik_Switch(-1,"",6,3),
-                         new Qucik_Switch(-1,"",7,4),
-                         new Qucik_Switch(-1,"",8,5),
+                         new Quick_Switch(0,"Black eQualizer",4,1),
+                         new Quick_Switch(1,"Volume",6,3),
+                         new Quick_Switch(2,"Audio",-1,9),
+                         new Quick_Switch(3,"Input",7,4),
+                         new Quick_Switch(4,"Contrast",8,5),
+                         new Quick_Switch(5,"Brightness",9,6),
+                         new Quick_Switch(6,"Picture Mode",10,7),
+                         new Quick_Switch(7,"KVM+",11,8),
+                         new Quick_Switch(-1,"",3,0),
+                         new Quick_Switch(-1,"",4,1),
+                         new Quick_Switch(-1,"",5,2),
+                         new Quick_Switch(-1,"",6,3),
+                         new Quick_Switch(-1,"",7,4),
+                         new Quick_Switch(-1,"",8,5),
             },
 
             {/*type 5*/
-                         new Qucik_Switch(0,"Aim Stabilizer",3,0),
-                         new Qucik_Switch(1,"Black eQualizer",4,1),
-                         new Qucik_Switch(2,"Volume",6,3),
-                         new Qucik_Switch(3,"Input",7,4),
-                         new Qucik_Switch(4,"Contrast",8,5),
-                         new Qucik_Switch(5,"Brightness",9,6),
-                         new Qucik_Switch(6,"Picture Mode",10,7),
-                         new Qucik_Switch(-1,"",3,0),
-                         new Qucik_Switch(-1,"",4,1),
-                         new Qucik_Switch(-1,"",5,2),
-                         new Qucik_Switch(-1,"",6,3),
-                         new Qucik_Switch(-1,"",7,4),
-                         new Qucik_Switch(-1,"",8,5),
-                         new Qucik_Switch(-1,"",8,5)
+                         new Quick_Switch(0,"Aim Stabilizer",3,0),
+                         new Quick_Switch(1,"Black eQualizer",4,1),
+                         new Quick_Switch(2,"Volume",6,3),
+                         new Quick_Switch(3,"Input",7,4),
+                         new Quick_Switch(4,"Contrast",8,5),
+                         new Quick_Switch(5,"Brightness",9,6),
+                         new Quick_Switch(6,"Picture Mode",10,7),
+                         new Quick_Switch(-1,"",3,0),
+                         new Quick_Switch(-1,"",4,1),
+                         new Quick_Switch(-1,"",5,2),
+                         new Quick_Switch(-1,"",6,3),
+                         new Quick_Switch(-1,"",7,4),
+                         new Quick_Switch(-1,"",8,5),
+                         new Quick_Switch(-1,"",8,5)
             },
 
             {/*type 6*/
-                         new Qucik_Switch(0,"Aim Stabilizer",3,0),
-                         new Qucik_Switch(1,"Black eQualizer",4,1),
-                         new Qucik_Switch(2,"Crosshair",84,2),
-                         new Qucik_Switch(3,"Low Blue Light",5,3),
-                         new Qucik_Switch(4,"Volume",6,4),
-                         new Qucik_Switch(5,"Input",7,5),
-                         new Qucik_Switch(6,"Contrast",8,6),
-                         new Qucik_Switch(7,"Brightness",9,7),
-                         new Qucik_Switch(8,"Picture Mode",10,8),
-                         new Qucik_Switch(-1,"",3,0),
-                         new Qucik_Switch(-1,"",4,1),
-                         new Qucik_Switch(-1,"",5,2),
-                         new Qucik_Switch(-1,"",6,3),
-                         new Qucik_Switch(-1,"",7,4),
+                         new Quick_Switch(0,"Aim Stabilizer",3,0),
+                         new Quick_Switch(1,"Black eQualizer",4,1),
+                         new Quick_Switch(2,"Crosshair",84,2),
+                         new Quick_Switch(3,"Low Blue Light",5,3),
+                         new Quick_Switch(4,"Volume",6,4),
+                         new Quick_Switch(5,"Input",7,5),
+                         new Quick_Switch(6,"Contrast",8,6),
+                         new Quick_Switch(7,"Brightness",9,7),
+                         new Quick_Switch(8,"Picture Mode",10,8),
+                         new Quick_Switch(-1,"",3,0),
+                         new Quick_Switch(-1,"",4,1),
+                         new Quick_Switch(-1,"",5,2),
+                         new Quick_Switch(-1,"",6,3),
+                         new Quick_Switch(-1,"",7,4),
 
             },
 
             {/*type 7*/
-                         new Qucik_Switch(0,"Black eQualizer",4,1),
-                         new Qucik_Switch(1,"Volume",6,3),
-                         new Qucik_Switch(2,"Audio",-1,9),
-                         new Qucik_Switch(3,"Input",7,4),
-                         new Qucik_Switch(4,"Contrast",8,5),
-                         new Qucik_Switch(5,"Brightness",9,6),
-                         new Qucik_Switch(6,"Picture Mode",10,7),
-                         new Qucik_Switch(-1,"",11,8),
-                         new Qucik_Switch(-1,"",3,0),
-                         new Qucik_Switch(-1,"",4,1),
-                         new Qucik_Switch(-1,"",5,2),
-                         new Qucik_Switch(-1,"",6,3),
-                         new Qucik_Switch(-1,"",7,4),
-                         new Qucik_Switch(-1,"",8,5),
+                         new Quick_Switch(0,"Black eQualizer",4,1),
+                         new Quick_Switch(1,"Volume",6,3),
+                         new Quick_Switch(2,"Audio",-1,9),
+                         new Quick_Switch(3,"Input",7,4),
+                         new Quick_Switch(4,"Contrast",8,5),
+                         new Quick_Switch(5,"Brightness",9,6),
+                         new Quick_Switch(6,"Picture Mode",10,7),
+                         new Quick_Switch(-1,"",11,8),
+                         new Quick_Switch(-1,"",3,0),
+                         new Quick_Switch(-1,"",4,1),
+                         new Quick_Switch(-1,"",5,2),
+                         new Quick_Switch(-1,"",6,3),
+                         new Quick_Switch(-1,"",7,4),
+                         new Quick_Switch(-1,"",8,5),
             },
 
             {/*type 8*/
-                         new Qucik_Switch(0,"Black eQualizer",4,1),
-                         new Qucik_Switch(2,"Low Blue Light",5,2),
-                         new Qucik_Switch(1,"Volume",6,3),
-                         new Qucik_Switch(3,"Input",7,4),
-                         new Qucik_Switch(4,"Contrast",8,5),
-                         new Qucik_Switch(5,"Brightness",9,6),
-                         new Qucik_Switch(6,"Picture Mode",10,7),
-                         new Qucik_Switch(-1,"",11,8),
-                         new Qucik_Switch(-1,"",3,0),
-                         new Qucik_Switch(-1,"",4,1),
-                         new Qucik_Switch(-1,"",5,2),
-                         new Qucik_Switch(-1,"",6,3),
-                         new Qucik_Switch(-1,"",7,4),
-                         new Qucik_Switch(-1,"",8,5),
+                         new Quick_Switch(0,"Black eQualizer",4,1),
+                         new Quick_Switch(2,"Low Blue Light",5,2),
+                         new Quick_Switch(1,"Volume",6,3),
+                         new Quick_Switch(3,"Input",7,4),
+                         new Quick_Switch(4,"Contrast",8,5),
+                         new Quick_Switch(5,"Brightness",9,6),
+                         new Quick_Switch(6,"Picture Mode",10,7),
+                         new Quick_Switch(-1,"",11,8),
+                         new Quick_Switch(-1,"",3,0),
+                         new Quick_Switch(-1,"",4,1),
+                         new Quick_Switch(-1,"",5,2),
+                         new Quick_Switch(-1,"",6,3),
+                         new Quick_Switch(-1,"",7,4),
+                         new Quick_Switch(-1,"",8,5),
             },
 
             {/*type 9*/
-                         new Qucik_Switch(0,"Aim Stabilizer",3,0),
-                         new Qucik_Switch(1,"Black eQualizer",4,1),
-                         new Qucik_Switch(2,"Low Blue Light",5,2),
-                         new Qucik_Switch(3,"Volume",6,3),
-                         new Qucik_Switch(4,"Input",7,4),
-                         new Qucik_Switch(5,"Contrast",8,5),
-                         new Qucik_Switch(6,"Brightness",9,6),
-                         new Qucik_Switch(7,"Picture Mode",10,7),
-                         new Qucik_Switch(8,"Crosshair",84,10),
-                         new Qucik_Switch(-1,"",3,0),
-                         new Qucik_Switch(-1,"",4,1),
-                         new Qucik_Switch(-1,"",5,2),
-                         new Qucik_Switch(-1,"",6,3),
-                         new Qucik_Switch(-1,"",7,4),
+                         new Quick_Switch(0,"Aim Stabilizer",3,0),
+                         new Quick_Switch(1,"Black eQualizer",4,1),
+                         new Quick_Switch(2,"Low Blue Light",5,2),
+                         new Quick_Switch(3,"Volume",6,3),
+                         new Quick_Switch(4,"Input",7,4),
+                         new Quick_Switch(5,"Contrast",8,5),
+                         new Quick_Switch(6,"Brightness",9,6),
+                         new Quick_Switch(7,"Picture Mode",10,7),
+                         new Quick_Switch(8,"Crosshair",84,10),
+                         new Quick_Switch(-1,"",3,0),
+                         new Quick_Switch(-1,"",4,1),
+                         new Quick_Switch(-1,"",5,2),
+                         new Quick_Switch(-1,"",6,3),
+                         new Quick_Switch(-1,"",7,4),
 
             },
 
             {/*type 10*/
-                         new Qucik_Switch(0,"Aim Stabilizer",3,0),
-                         new Qucik_Switch(1,"Black eQualizer",4,1),
-                         new Qucik_Switch(2,"Low Blue Light",5,2),
-                         new Qucik_Switch(3,"Volume",6,3),
-                         new Qucik_Switch(4,"Input",7,4),
-                         new Qucik_Switch(5,"Contrast",8,5),
-                         new Qucik_Switch(6,"Brightness",9,6),
-                         new Qucik_Switch(7,"Picture Mode",10,7),
-                         new Qucik_Switch(8,"KVM+",11,8),
-                         new Qucik_Switch(9,"Eagle Eye",0x59,11),
-                         new Qucik_Switch(-1,"",3,0),
-                         new Qucik_Switch(-1,"",4,1),
-                         new Qucik_Switch(-1,"",5,2),
-                         new Qucik_Switch(-1,"",6,3),
+                         new Quick_Switch(0,"Aim Stabilizer",3,0),
+                         new Quick_Switch(1,"Black eQualizer",4,1),
+                         new Quick_Switch(2,"Low Blue Light",5,2),
+                         new Quick_Switch(3,"Volume",6,3),
+                         new Quick_Switch(4,"Input",7,4),
+                         new Quick_Switch(5,"Contrast",8,5),
+                         new Quick_Switch(6,"Brightness",9,6),
+                         new Quick_Switch(7,"Picture Mode",10,7),
+                         new Quick_Switch(8,"KVM+",11,8),
+                         new Quick_Switch(9,"Eagle Eye",0x59,11),
+                         new Quick_Switch(-1,"",3,0),
+                         new Quick_Switch(-1,"",4,1),
+                         new Quick_Switch(-1,"",5,2),
+                         new Quick_Switch(-1,"",6,3),
             },
 
             {/*type 11*/
-                         new Qucik_Switch(0,"Aim Stabilizer",3,0),
-                         new Qucik_Switch(1,"Black eQualizer",4,1),
-                         new Qucik_Switch(2,"Low Blue Light",5,2),
-                         new Qucik_Switch(3,"Volume",6,3),
-                         new Qucik_Switch(4,"Input",7,4),
-                         new Qucik_Switch(5,"Contrast",8,5),
-                         new Qucik_Switch(6,"Brightness",9,6),
-                         new Qucik_Switch(7,"Picture Mode",10,7),
-                         new Qucik_Switch(8,"KVM+",11,8),
-                         new Qucik_Switch(9,"Eagle Eye",0x59,11),
-                         new Qucik_Switch(10,"Night Vision",0x5a,12),
-                         new Qucik_Switch(-1,"",4,1),
-                         new Qucik_Switch(-1,"",5,2),
-                         new Qucik_Switch(-1,"",6,3),
+                         new Quick_Switch(0,"Aim Stabilizer",3,0),
+                         new Quick_Switch(1,"Black eQualizer",4,1),
+                         new Quick_Switch(2,"Low Blue Light",5,2),
+                         new Quick_Switch(3,"Volume",6,3),
+                         new Quick_Switch(4,"Input",7,4),
+                         new Quick_Switch(5,"Contrast",8,5),
+                         new Quick_Switch(6,"Brightness",9,6),
+                         new Quick_Switch(7,"Picture Mode",10,7),
+                         new Quick_Switch(8,"KVM+",11,8),
+                         new Quick_Switch(9,"Eagle Eye",0x59,11),
+                         new Quick_Switch(10,"Night Vision",0x5a,12),
+                         new Quick_Switch(-1,"",4,1),
+                         new Quick_Switch(-1,"",5,2),
+                         new Quick_Switch(-1,"",6,3),
             },
 
             {/*type 12*/
-                         new Qucik_Switch(0,"Black eQualizer",4,1),
-                         new Qucik_Switch(1,"Crosshair",84,10),
-                         new Qucik_Switch(2,"Volume",6,3),
-                         new Qucik_Switch(3,"Input",7,4),
-                         new Qucik_Switch(4,"Contrast",8,5),
-                         new Qucik_Switch(5,"Brightness",9,6),
-                         new Qucik_Switch(6,"Picture Mode",10,7),
-                         new Qucik_Switch(-1,"",11,8),
-                         new Qucik_Switch(-1,"",3,0),
-                         new Qucik_Switch(-1,"",3,0),
-                         new Qucik_Switch(-1,"",4,1),
-                         new Qucik_Switch(-1,"",5,2),
-                         new Qucik_Switch(-1,"",6,3),
-                         new Qucik_Switch(-1,"",7,4),
+                         new Quick_Switch(0,"Black eQualizer",4,1),
+                         new Quick_Switch(1,"Crosshair",84,10),
+                         new Quick_Switch(2,"Volume",6,3),
+                         new Quick_Switch(3,"Input",7,4),
+                         new Quick_Switch(4,"Contrast",8,5),
+                         new Quick_Switch(5,"Brightness",9,6),
+                         new Quick_Switch(6,"Picture Mode",10,7),
+                         new Quick_Switch(-1,"",11,8),
+                         new Quick_Switch(-1,"",3,0),
+                         new Quick_Switch(-1,"",3,0),
+                         new Quick_Switch(-1,"",4,1),
+                         new Quick_Switch(-1,"",5,2),
+                         new Quick_Switch(-1,"",6,3),
+                         new Quick_Switch(-1,"",7,4),
 
             },
 
             {/*type 13*/
-                         new Qucik_Switch(0,"Black eQualizer",4,1),
-                         new Qucik_Switch(1,"Crosshair",84,10),
-                         new Qucik_Switch(2,"Low Blue Light",5,2),
-                         new Qucik_Switch(3,"Volume",6,3),
-                         new Qucik_Switch(4,"Input",7,4),
-                         new Qucik_Switch(5,"Contrast",8,5),
-                         new Qucik_Switch(6,"Brightness",9,6),
-                         new Qucik_Switch(7,"Picture Mode",10,7),
-                         new Qucik_Switch(-1,"",3,0),
-                         new Qucik_Switch(-1,"",4,1),
-                         new Qucik_Switch(-1,"",5,2),
-                         new Qucik_Switch(-1,"",6,3),
-                         new Qucik_Switch(-1,"",7,4),
-                         new Qucik_Switch(-1,"",7,4),
+                         new Quick_Switch(0,"Black eQualizer",4,1),
+                         new Quick_Switch(1,"Crosshair",84,10),
+                         new Quick_Switch(2,"Low Blue Light",5,2),
+                         new Quick_Switch(3,"Volume",6,3),
+                         new Quick_Switch(4,"Input",7,4),
+                         new Quick_Switch(5,"Contrast",8,5),
+                         new Quick_Switch(6,"Brightness",9,6),
+                         new Quick_Switch(7,"Picture Mode",10,7),
+                         new Quick_Switch(-1,"",3,0),
+                         new Quick_Switch(-1,"",4,1),
+                         new Quick_Switch(-1,"",5,2),
+                         new Quick_Switch(-1,"",6,3),
+                         new Quick_Switch(-1,"",7,4),
+                         new Quick_Switch(-1,"",7,4),
             },
 
             {/*type 14*/
-                         new Qucik_Switch(0,"Aim Stabilizer",3,0),
-                         new Qucik_Switch(1,"Black eQualizer",4,1),
-                         new Qucik_Switch(2,"Crosshair",84,10),
-                         new Qucik_Switch(3,"Low Blue Light",5,2),
-                         new Qucik_Switch(4,"Volume",6,3),
-                         new Qucik_Switch(5,"Input",7,4),
-                         new Qucik_Switch(6,"Contrast",8,5),
-                         new Qucik_Switch(7,"Brightness",9,6),
-                         new Qucik_Switch(8,"Picture Mode",10,7),
-                         new Qucik_Switch(9,"KVM+",11,8),
-                         new Qucik_Switch(10,"Eagle Eye",0x59,11),
-                         new Qucik_Switch(11,"Night Vision",0x5a,12),
-                         new Qucik_Switch(-1,"",6,3),
-                         new Qucik_Switch(-1,"",7,4),
+                         new Quick_Switch(0,"Aim Stabilizer",3,0),
+                         new Quick_Switch(1,"Black eQualizer",4,1),
+                         new Quick_Switch(2,"Crosshair",84,10),
+                         new Quick_Switch(3,"Low Blue Light",5,2),
+                         new Quick_Switch(4,"Volume",6,3),
+                         new Quick_Switch(5,"Input",7,4),
+                         new Quick_Switch(6,"Contrast",8,5),
+                         new Quick_Switch(7,"Brightness",9,6),
+                         new Quick_Switch(8,"Picture Mode",10,7),
+                         new Quick_Switch(9,"KVM+",11,8),
+                         new Quick_Switch(10,"Eagle Eye",0x59,11),
+                         new Quick_Switch(11,"Night Vision",0x5a,12),
+                         new Quick_Switch(-1,"",6,3),
+                         new Quick_Switch(-1,"",7,4),
             },
 
             {/*type 15*/
-                         new Qucik_Switch(0,"Ultra Clear",-1,13),
-                         new Qucik_Switch(1,"Black eQualizer",4,1),
-                         new Qucik_Switch(2,"Crosshair",84,10),
-                         new Qucik_Switch(3,"Volume",6,3),
-                         new Qucik_Switch(4,"Audio",-1,9),
-                         new Qucik_Switch(5,"Input",7,4),
-                         new Qucik_Switch(6,"Contrast",8,5),
-                         new Qucik_Switch(7,"Brightness",9,6),
-                         new Qucik_Switch(8,"Picture Mode",10,7),
-                         new Qucik_Switch(-1,"",11,8),
-                         new Qucik_Switch(-1,"",3,0),
-                         new Qucik_Switch(-1,"",4,1),
-                         new Qucik_Switch(-1,"",5,2),
-                         new Qucik_Switch(-1,"",6,3),
+                         new Quick_Switch(0,"Ultra Clear",-1,13),
+                         new Quick_Switch(1,"Black eQualizer",4,1),
+                         new Quick_Switch(2,"Crosshair",84,10),
+                         new Quick_Switch(3,"Volume",6,3),
+                         new Quick_Switch(4,"Audio",-1,9),
+                         new Quick_Switch(5,"Input",7,4),
+                         new Quick_Switch(6,"Contrast",8,5),
+                         new Quick_Switch(7,"Brightness",9,6),
+                         new Quick_Switch(8,"Picture Mode",10,7),
+                         new Quick_Switch(-1,"",11,8),
+                         new Quick_Switch(-1,"",3,0),
+                         new Quick_Switch(-1,"",4,1),
+                         new Quick_Switch(-1,"",5,2),
+                         new Quick_Switch(-1,"",6,3),
             },
 
             {/*type 16*/
-                         new Qucik_Switch(0,"Ultra Clear",-1,13),
-                         new Qucik_Switch(1,"Black eQualizer",4,1),
-                         new Qucik_Switch(2,"Crosshair",84,10),
-                         new Qucik_Switch(3,"Volume",6,3),
-                         new Qucik_Switch(4,"Input",7,4),
-                         new Qucik_Switch(5,"Contrast",8,5),
-                         new Qucik_Switch(6,"Brightness",9,6),
-                         new Qucik_Switch(7,"Picture Mode",10,7),
-                         new Qucik_Switch(-1,"",11,8),
-                         new Qucik_Switch(-1,"",3,0),
-                         new Qucik_Switch(-1,"",4,1),
-                         new Qucik_Switch(-1,"",5,2),
-                         new Qucik_Switch(-1,"",6,3),
-                         new Qucik_Switch(-1,"",6,3)
+                         new Quick_Switch(0,"Ultra Clear",-1,13),
+                         new Quick_Switch(1,"Black eQualizer",4,1),
+                         new Quick_Switch(2,"Crosshair",84,10),
+                         new Quick_Switch(3,"Volume",6,3),
+                         new Quick_Switch(4,"Input",7,4),
+                         new Quick_Switch(5,"Contrast",8,5),
+                         new Quick_Switch(6,"Brightness",9,6),
+                         new Quick_Switch(7,"Picture Mode",10,7),
+                         new Quick_Switch(-1,"",11,8),
+                         new Quick_Switch(-1,"",3,0),
+                         new Quick_Switch(-1,"",4,1),
+                         new Quick_Switch(-1,"",5,2),
+                         new Quick_Switch(-1,"",6,3),
+                         new Quick_Switch(-1,"",6,3)
             },
 
             {//type 17
-                         new Qucik_Switch(0,"Aim Stabilizer",3,0),
-                         new Qucik_Switch(1,"Black eQualizer",4,1),
-                         new Qucik_Switch(2,"Crosshair",84,10),
-                         new Qucik_Switch(3,"Low Blue Light",5,2),
-                         new Qucik_Switch(4,"Volume",6,3),
-                         new Qucik_Switch(5,"Input",7,4),
-                         new Qucik_Switch(6,"Contrast",8,5),
-                         new Qucik_Switch(7,"Brightness",9,6),
-                         new Qucik_Switch(8,"Picture Mode",10,7),
-                         new Qucik_Switch(-1,"",3,0),
-                         new Qucik_Switch(-1,"",3,0),
-                         new Qucik_Switch(-1,"",4,1),
-                         new Qucik_Switch(-1,"",6,3),
-                         new Qucik_Switch(-1,"",7,4),
+                         new Quick_Switch(0,"Aim Stabilizer",3,0),
+                         new Quick_Switch(1,"Black eQualizer",4,1),
+                         new Quick_Switch(2,"Crosshair",84,10),
+                         new Quick_Switch(3,"Low Blue Light",5,2),
+                         new Quick_Switch(4,"Volume",6,3),
+                         new Quick_Switch(5,"Input",7,4),
+                         new Quick_Switch(6,"Contrast",8,5),
+                         new Quick_Switch(7,"Brightness",9,6),
+                         new Quick_Switch(8,"Picture Mode",10,7),
+                         new Quick_Switch(-1,"",3,0),
+                         new Quick_Switch(-1,"",3,0),
+                         new Quick_Switch(-1,"",4,1),
+                         new Quick_Switch(-1,"",6,3),
+                         new Quick_Switch(-1,"",7,4),
             },
             {//type 18
-                         new Qucik_Switch(0,"Ultra Clear",-1,13),
-                         new Qucik_Switch(1,"Black eQualizer",4,1),
-                         new Qucik_Switch(2,"Crosshair",84,10),
-                         new Qucik_Switch(3,"Volume",6,3),
-                         new Qucik_Switch(4,"Input",7,4),
-                         new Qucik_Switch(5,"Contrast",8,5),
-                         new Qucik_Switch(6,"Brightness",9,6),
-                         new Qucik_Switch(7,"Picture Mode",10,7),
-                         new Qucik_Switch(-1,"",11,8),
-                         new Qucik_Switch(-1,"",3,0),
-                         new Qucik_Switch(-1,"",3,0),
-                         new Qucik_Switch(-1,"",4,1),
-                         new Qucik_Switch(-1,"",5,2),
-                         new Qucik_Switch(-1,"",6,3),
+                         new Quick_Switch(0,"Ultra Clear",-1,13),
+                         new Quick_Switch(1,"Black eQualizer",4,1),
+                         new Quick_Switch(2,"Crosshair",84,10),
+                         new Quick_Switch(3,"Volume",6,3),
+                         new Quick_Switch(4,"Input",7,4),
+                         new Quick_Switch(5,"Contrast",8,5),
+                         new Quick_Switch(6,"Brightness",9,6),
+                         new Quick_Switch(7,"Picture Mode",10,7),
+                         new Quick_Switch(-1,"",11,8),
+                         new Quick_Switch(-1,"",3,0),
+                         new Quick_Switch(-1,"",3,0),
+                         new Quick_Switch(-1,"",4,1),
+                         new Quick_Switch(-1,"",5,2),
+                         new Quick_Switch(-1,"",6,3),
             },
             {//type 19
-                         new Qucik_Switch(0,"Aim Stabilizer",3,0),
-                         new Qucik_Switch(1,"Black eQualizer",4,1),
-                         new Qucik_Switch(2,"Crosshair",84,10),
-                         new Qucik_Switch(3,"Low Blue Light",5,3),
-                         new Qucik_Switch(4,"Volume",6,3),
-                         new Qucik_Switch(5,"Input",7,4),
-                         new Qucik_Switch(6,"Contrast",8,5),
-                         new Qucik_Switch(7,"Brightness",9,6),
-                         new Qucik_Switch(8,"Picture Mode",10,7),
-                         new Qucik_Switch(-1,"",3,0),
-                         new Qucik_Switch(-1,"",4,1),
-                         new Qucik_Switch(-1,"",5,2),
-                         new Qucik_Switch(-1,"",6,3),
-                         new Qucik_Switch(-1,"",7,4),
+                         new Quick_Switch(0,"Aim Stabilizer",3,0),
+                         new Quick_Switch(1,"Black eQualizer",4,1),
+                         new Quick_Switch(2,"Crosshair",84,10),
+                         new Quick_Switch(3,"Low Blue Light",5,3),
+                         new Quick_Switch(4,"Volume",6,3),
+                         new Quick_Switch(5,"Input",7,4),
+                         new Quick_Switch(6,"Contrast",8,5),
+                         new Quick_Switch(7,"Brightness",9,6),
+                         new Quick_Switch(8,"Picture Mode",10,7),
+                         new Quick_Switch(-1,"",3,0),
+                         new Quick_Switch(-1,"",4,1),
+                         new Quick_Switch(-1,"",5,2),
+                         new Quick_Switch(-1,"",6,3),
+                         new Quick_Switch(-1,"",7,4),
             },
             {//type 20
-                         new Qucik_Switch(0,"Aim Stabilizer",3,0),
-                         new Qucik_Switch(1,"AI Black eQualizer",4,1),
-                         new Qucik_Switch(2,"Crosshair",84,10),
-                         new Qucik_Switch(3,"Low Blue Light",5,2),
-                         new Qucik_Switch(4,"Volume",6,3),
-                         new Qucik_Switch(5,"Input",7,4),
-                         new Qucik_Switch(6,"Contrast",8,5),
-                         new Qucik_Switch(7,"Brightness",9,6),
-                         new Qucik_Switch(8,"Picture Mode",10,7),
-                         new Qucik_Switch(9,"Eagle Eye",89,11),
-                         new Qucik_Switch(10,"Night Vision",90,12),
-                         new Qucik_Switch(-1,"",11,8),
-                         new Qucik_Switch(-1,"",6,3),
-                         new Qucik_Switch(-1,"",7,4)
+                         new Quick_Switch(0,"Aim Stabilizer",3,0),
+                         new Quick_Switch(1,"AI Black eQualizer",4,1),
+                         new Quick_Switch(2,"Crosshair",84,10),
+                         new Quick_Switch(3,"Low Blue Light",5,2),
+                         new Quick_Switch(4,"Volume",6,3),
+                         new Quick_Switch(5,"Input",7,4),
+                         new Quick_Switch(6,"Contrast",8,5),
+                         new Quick_Switch(7,"Brightness",9,6),
+                         new Quick_Switch(8,"Picture Mode",10,7),
+                         new Quick_Switch(9,"Eagle Eye",89,11),
+                         new Quick_Switch(10,"Night Vision",90,12),
+                         new Quick_Switch(-1,"",11,8),
+                         new Quick_Switch(-1,"",6,3),
+                         new Quick_Switch(-1,"",7,4)
             },
             {//type 21
-                         new Qucik_Switch(0,"Aim Stabilizer",3,0),
-                         new Qucik_Switch(1,"AI Black eQualizer",4,1),
-                         new Qucik_Switch(2,"Crosshair",84,10),
-                         new Qucik_Switch(3,"Low Blue Light",5,2),
-                         new Qucik_Switch(4,"Volume",6,3),
-                         new Qucik_Switch(5,"Input",7,4),
-                         new Qucik_Switch(6,"Contrast",8,5),
-                         new Qucik_Switch(7,"Brightness",9,6),
-                         new Qucik_Switch(8,"Picture Mode",10,7),
-                         new Qucik_Switch(9,"Night Vision",90,12),
-                         new Qucik_Switch(-1,"",11,8),
-                         new Qucik_Switch(-1,"",6,3),
-                         new Qucik_Switch(-1,"",7,4),
-                         new Qucik_Switch(-1,"",7,4)
+                         new Quick_Switch(0,"Aim Stabilizer",3,0),
+                         new Quick_Switch(1,"AI Black eQualizer",4,1),
+                         new Quick_Switch(2,"Crosshair",84,10),
+                         new Quick_Switch(3,"Low Blue Light",5,2),
+                         new Quick_Switch(4,"Volume",6,3),
+                         new Quick_Switch(5,"Input",7,4),
+                         new Quick_Switch(6,"Contrast",8,5),
+                         new Quick_Switch(7,"Brightness",9,6),
+                         new Quick_Switch(8,"Picture Mode",10,7),
+                         new Quick_Switch(9,"Night Vision",90,12),
+                         new Quick_Switch(-1,"",11,8),
+                         new Quick_Switch(-1,"",6,3),
+                         new Quick_Switch(-1,"",7,4),
+                         new Quick_Switch(-1,"",7,4)
             },
             {//type 22
-                         new Qucik_Switch(0,"Ultra Clear",-1,13),
-                         new Qucik_Switch(1,"Black eQualizer",4,1),
-                         new Qucik_Switch(2,"Crosshair",84,10),
-                         new Qucik_Switch(3,"Volume",6,3),
-                         new Qucik_Switch(4,"Input",7,4),
-                         new Qucik_Switch(5,"Contrast",8,5),
-                         new Qucik_Switch(6,"Brightness",9,6),
-                         new Qucik_Switch(7,"Picture Mode",10,7),
-                         new Qucik_Switch(8,"Eagle Eye",89,11),
-                         new Qucik_Switch(9,"Night Vision",90,12),
-                         new Qucik_Switch(-1,"",3,0),
-                         new Qucik_Switch(-1,"",4,1),
-                         new Qucik_Switch(-1,"",5,2),
-                         new Qucik_Switch(-1,"",6,3),
+                         new Quick_Switch(0,"Ultra Clear",-1,13),
+                         new Quick_Switch(1,"Black eQualizer",4,1),
+                         new Quick_Switch(2,"Crosshair",84,10),
+                         new Quick_Switch(3,"Volume",6,3),
+                         new Quick_Switch(4,"Input",7,4),
+                         new Quick_Switch(5,"Contrast",8,5),
+                         new Quick_Switch(6,"Brightness",9,6),
+                         new Quick_Switch(7,"Picture Mode",10,7),
+                         new Quick_Switch(8,"Eagle Eye",89,11),
+                         new Quick_Switch(9,"Night Vision",90,12),
+                         new Quick_Switch(-1,"",3,0),
+                         new Quick_Switch(-1,"",4,1),
+                         new Quick_Switch(-1,"",5,2),
+                         new Quick_Switch(-1,"",6,3),
             },
             {//type 23
-                         new Qucik_Switch(0,"Ultra Clear",-1,13),
-                         new Qucik_Switch(1,"Black eQualizer",4,1),
-                         new Qucik_Switch(2,"Crosshair",84,10),
-                         new Qucik_Switch(3,"Volume",6,3),
-                         new Qucik_Switch(4,"Audio",-1,9),
-                         new Qucik_Switch(5,"Input",7,4),
-                         new Qucik_Switch(6,"Contrast",8,5),
-                         new Qucik_Switch(7,"Brightness",9,6),
-                         new Qucik_Switch(8,"Picture Mode",10,7),
-                         new Qucik_Switch(-1,"",11,8),
-                         new Qucik_Switch(-1,"",3,0),
-                         new Qucik_Switch(-1,"",4,1),
-                         new Qucik_Switch(-1,"",5,2),
-                         new Qucik_Switch(-1,"",6,3),
+                         new Quick_Switch(0,"Ultra Clear",-1,13),
+                         new Quick_Switch(1,"Black eQualizer",4,1),
+                         new Quick_Switch(2,"Crosshair",84,10),
+                         new Quick_Switch(3,"Volume",6,3),
+                         new Quick_Switch(4,"Audio",-1,9),
+                         new Quick_Switch(5,"Input",7,4),
+                         new Quick_Switch(6,"Contrast",8,5),
+                         new Quick_Switch(7,"Brightness",9,6),
+                         new Quick_Switch(8,"Picture Mode",10,7),
+                         new Quick_Switch(-1,"",11,8),
+                         new Quick_Switch(-1,"",3,0),
+                         new Quick_Switch(-1,"",4,1),
+                         new Quick_Switch(-1,"",5,2),
+                         new Quick_Switch(-1,"",6,3),
             },
         };
 
@@ -2677,7 +2677,7 @@ namespace SidekickPIPESvr.Helper
                             tmp.Soc_ProductID = A_WinMon_tmp[i0].ModelName;
                             tmp.model_name_extra = hdmi_productid_model[i1].model_name_extra;
                             tmp.model_description = hdmi_productid_model[i1].model_description;
-                            tmp.resoulition = hdmi_productid_model[i1].resolution;
+                            tmp.resolution = hdmi_productid_model[i1].resolution;
                             tmp.HZ = hdmi_productid_model[i1].HZ;
                             tmp.m_handle = (IntPtr)A_WinMon_tmp[i0].hdl;
                             tmp.ModelMapID = tmp.win_name;
@@ -2791,7 +2791,7 @@ namespace SidekickPIPESvr.Helper
                         Display_Model_Freq item = new Display_Model_Freq();
                         item.DisplayName = tag_SN; //SN
                         item.ddDeviceName = d1.DeviceName; //deviceMame
-                        item.Res_Freq = new List<Resulution_Freq>();
+                        item.Res_Freq = new List<Resolution_Freq>();
 
                         int i0 = 0;
                         DEVMODE devMode = new DEVMODE();
@@ -2833,7 +2833,7 @@ namespace SidekickPIPESvr.Helper
 
                                     _list_.Add(text);
 
-                                    Resulution_Freq freq_r = new Resulution_Freq();
+                                    Resolution_Freq freq_r = new Resolution_Freq();
                                     // iMode keeps the EnumDisplaySettings mode number of the first
                                     // occurrence. It can differ from the mode's position in
                                     // Res_Freq once duplicates have been dropped.
@@ -2859,7 +2859,7 @@ namespace SidekickPIPESvr.Helper
                             
                             for (int i3 = 0; i3 < item.Res_Freq.Count; i3++) //this_monitor.Res_Freq.Count max enum value
                             {
-                                Resulution_Freq tmpfreq = new Resulution_Freq();
+                                Resolution_Freq tmpfreq = new Resolution_Freq();
                                 tmpfreq = item.Res_Freq[i3];
 
                                 if (tmpfreq.bit == di.dmBitsPerPel && tmpfreq.freq == di.dmDisplayFrequency && tmpfreq.width == di.dmPelsWidth && tmpfreq.height == di.dmPelsHeight) //check frequency,resulution,pixel bits are same
@@ -3398,11 +3398,11 @@ namespace SidekickPIPESvr.Helper
         }
 
 
-        public List<Qucik_Switch> QuickSWTMP(int index)
+        public List<Quick_Switch> QuickSWTMP(int index)
         {
-            List<Qucik_Switch> ret = new List<Qucik_Switch>();
+            List<Quick_Switch> ret = new List<Quick_Switch>();
 
-            Qucik_Switch[] tmp = new Qucik_Switch[20];
+            Quick_Switch[] tmp = new Quick_Switch[20];
 
             // Entries are copied up to the first id of -1. Rows of a rectangular array all have
             // the same length, so every Quick_Switch_Type row is padded to 14 entries and must
@@ -3414,7 +3414,7 @@ namespace SidekickPIPESvr.Helper
 
             for (int i = 0; i < len; i++)
             {
-                Qucik_Switch tt = new Qucik_Switch();
+                Quick_Switch tt = new Quick_Switch();
                 tt = tmp[i];
                 if (tt.id == -1)
                     break;
@@ -3428,9 +3428,9 @@ namespace SidekickPIPESvr.Helper
         /// <summary>
         /// 依螢幕的快速切換型態填入快速切換功能表
         /// </summary>///
-        public List<Qucik_Switch> FillQuickSW(ref All_Monitor A_MonitorDev)
+        public List<Quick_Switch> FillQuickSW(ref All_Monitor A_MonitorDev)
         {
-            List<Qucik_Switch> ret = new List<Qucik_Switch>();
+            List<Quick_Switch> ret = new List<Quick_Switch>();
             ret = QuickSWTMP(A_MonitorDev.Quick_SW_Type);
             A_MonitorDev.quick_sw = ret;
             return ret;
@@ -3490,7 +3490,7 @@ namespace SidekickPIPESvr.Helper
         }
 
 
-        public void Hotkey2Moniter_Load(int index)
+        public void Hotkey2Monitor_Load(int index)
         {
             All_Monitor mo = new All_Monitor();
             mo = MonitorDev[index];
