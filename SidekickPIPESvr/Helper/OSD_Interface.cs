@@ -1095,17 +1095,13 @@ namespace SidekickPIPESvr.Helper
             ushort tmp;
             byte set_tmp = 0;
             
-            All_Monitor mover;
-            mover = new All_Monitor();
-
-
             // There is no MonitorDev.Count check here. Monitor_act_Index must point at an existing
             // monitor, or the indexer throws ArgumentOutOfRangeException.
-            mover = MonitorDev[Monitor_act_Index];//螢幕索引
+            All_Monitor monitor = MonitorDev[Monitor_act_Index];//螢幕索引
             
             
             
-            IntPtr m_hotkey_handle = mover.m_handle;
+            IntPtr m_hotkey_handle = monitor.m_handle;
             int ret_tmp = cmd_value;
             int type = 0;
 
@@ -1612,23 +1608,21 @@ namespace SidekickPIPESvr.Helper
 
             
 
-            if (null != mover.monitor_ddc)
+            if (null != monitor.monitor_ddc)
             {
-                for (int i = 0; i < mover.monitor_ddc.Count; i++)
+                for (int i = 0; i < monitor.monitor_ddc.Count; i++)
                 {
                     
-                    if (mover.monitor_ddc[i].ItemID == type)
+                    if (monitor.monitor_ddc[i].ItemID == type)
                     {
                         
-                        DDCCI mo;
-                        mo = new DDCCI();
                         // DDCCI is a struct, so the element is copied out, changed and stored
-                        // back. Assigning to mover.monitor_ddc[i].current directly does not
+                        // back. Assigning to monitor.monitor_ddc[i].current directly does not
                         // compile. The list object is shared with the MonitorDev entry, so the
                         // change is visible there even before the write-back below.
-                        mo = mover.monitor_ddc[i];
-                        mo.current = ret_tmp;
-                        mover.monitor_ddc[i] = mo;
+                        DDCCI ddc = monitor.monitor_ddc[i];
+                        ddc.current = ret_tmp;
+                        monitor.monitor_ddc[i] = ddc;
                         break;
                     }
 
@@ -1637,9 +1631,9 @@ namespace SidekickPIPESvr.Helper
            
             
          
-            // All_Monitor is a struct and mover is a copy. Without this write-back, changes to its
+            // All_Monitor is a struct and monitor is a copy. Without this write-back, changes to its
             // value fields would be lost.
-            MonitorDev[Monitor_act_Index] = mover;
+            MonitorDev[Monitor_act_Index] = monitor;
             return set_tmp;
         }
 
@@ -1661,26 +1655,23 @@ namespace SidekickPIPESvr.Helper
             // an id without a case returns "0". No page is selected before reading.
             if (MonitorDev.Count == 0)
                 return "";
-            All_Monitor mover;
-            mover = new All_Monitor();
+            All_Monitor monitor = MonitorDev[Monitor_act_Index];//螢幕索引
 
-            mover = MonitorDev[Monitor_act_Index];//螢幕索引
-
-            IntPtr m_handle = mover.m_handle;
+            IntPtr m_handle = monitor.m_handle;
             int ret_tmp = 0;
             switch(id)
             {
                 case 0xa0: //model name
-                    return mover.model_name_extra;
+                    return monitor.model_name_extra;
 
                 case 0xa1://model description
-                    return mover.model_description;
+                    return monitor.model_description;
 
                 case 0xa2://resolution
-                    return mover.resolution;
+                    return monitor.resolution;
 
                 case 0xa3://refresh rate
-                    return mover.HZ;
+                    return monitor.HZ;
                 
 
                 // The read ids 0xd0 to 0xd6 equal the DDCBase2 ItemIDs 208 to 214. The ids 0x90 to
@@ -2116,26 +2107,20 @@ namespace SidekickPIPESvr.Helper
         public void Monitor_FillDDCBase2(int index, int action)
         {
             
-            All_Monitor mo;
-            mo = new All_Monitor();
-            mo = MonitorDev[index];
+            All_Monitor monitor = MonitorDev[index];
             
             // Runs only for monitors whose Selected is 0. GetMonitorAllInfo never sets Selected,
             // so every detected monitor qualifies.
-            if (mo.Selected == 0)
+            if (monitor.Selected == 0)
             {
                 // Reloads the hotkey list and its XML profile on every background refresh, and
-                // stores the list in mo.monitor_hotkey through the ref parameter.
-                Hotkey2Monitor(ref mo);
+                // stores the list in monitor.monitor_hotkey through the ref parameter.
+                Hotkey2Monitor(ref monitor);
                 
-                HDMI_DDC.UI_Value data;
-                data = new HDMI_DDC.UI_Value();
-
-                data = HDMI_DDC.AssignValues_HDMI2(mo.m_handle);
+                HDMI_DDC.UI_Value data = HDMI_DDC.AssignValues_HDMI2(monitor.m_handle);
 
                 int len = DDCBase2.Length;
                 List<DDCCI> ddc_temp = new List<DDCCI>();
-                DDCCI tmp = new DDCCI();
 
                 // Builds a fresh list from the static DDCBase2 defaults. The entries are structs,
                 // so the defaults are copied and never changed. Values are matched by exact title,
@@ -2146,7 +2131,7 @@ namespace SidekickPIPESvr.Helper
                 for (int i = 0; i < len; i++)
                 {
 
-                    tmp = DDCBase2[i];
+                    DDCCI tmp = DDCBase2[i];
 
                     if (tmp.title == "Static Control")
                         tmp.current = data.CurrentStaticControl;
@@ -2206,16 +2191,16 @@ namespace SidekickPIPESvr.Helper
                         tmp.current = data.CurrentGameTimer;
 
                     if (tmp.title == "Current Picture")
-                        tmp.current = mo.current_picture_mode;
+                        tmp.current = monitor.current_picture_mode;
 
                     ddc_temp.Add(tmp);
                 }
 
-                // mo is a copy, so the list only reaches MonitorDev through the write-back below.
+                // monitor is a copy, so the list only reaches MonitorDev through the write-back below.
                 // index must be a valid position in MonitorDev.
-                mo.monitor_ddc = ddc_temp;
+                monitor.monitor_ddc = ddc_temp;
 
-                MonitorDev[index] = mo;
+                MonitorDev[index] = monitor;
             }            
         }
 
@@ -2657,29 +2642,27 @@ namespace SidekickPIPESvr.Helper
             // checked against the new list.
             int i = 0;
             MonitorDev.Clear();//將目前的資訊清空
-            List<WindowsMonitor.A_WinMonitor> A_WinMon_tmp = new List<WindowsMonitor.A_WinMonitor>();
-
-            A_WinMon_tmp = WindowsMonitor.GetMonitor_Array();
-            if (A_WinMon_tmp.Count != 0)
+            List<WindowsMonitor.A_WinMonitor> winMonitors = WindowsMonitor.GetMonitor_Array();
+            if (winMonitors.Count != 0)
             {
 
-                for (int i0 = 0; i0 < A_WinMon_tmp.Count; i0++)
+                for (int i0 = 0; i0 < winMonitors.Count; i0++)
                 {
                     for (int i1 = 0; i1 < hdmi_productid_model.Length; i1++)
                     {
                         // The model name must equal product_id exactly. The first table entry that
                         // matches wins, and monitors with no entry are left out.
-                        if (A_WinMon_tmp[i0].ModelName == hdmi_productid_model[i1].product_id)
+                        if (winMonitors[i0].ModelName == hdmi_productid_model[i1].product_id)
                         {
                             All_Monitor tmp = new All_Monitor();
                             tmp.Soc_model = hdmi_productid_model[i1].model;
-                            tmp.win_name = A_WinMon_tmp[i0].ModelName;
-                            tmp.Soc_ProductID = A_WinMon_tmp[i0].ModelName;
+                            tmp.win_name = winMonitors[i0].ModelName;
+                            tmp.Soc_ProductID = winMonitors[i0].ModelName;
                             tmp.model_name_extra = hdmi_productid_model[i1].model_name_extra;
                             tmp.model_description = hdmi_productid_model[i1].model_description;
                             tmp.resolution = hdmi_productid_model[i1].resolution;
                             tmp.HZ = hdmi_productid_model[i1].HZ;
-                            tmp.m_handle = (IntPtr)A_WinMon_tmp[i0].hdl;
+                            tmp.m_handle = (IntPtr)winMonitors[i0].hdl;
                             tmp.ModelMapID = tmp.win_name;
                             // Every model in hdmi_productid_model has quick_switch_type_index 0x17
                             // = 23, which is the last row of Quick_Switch_Type. HOTKEY_Type is not
@@ -2854,13 +2837,12 @@ namespace SidekickPIPESvr.Helper
                         DEVMODE di = new DEVMODE();
                         int cmodeIndex = -1;
                         // Mode -1 (ENUM_CURRENT_SETTINGS) reads the mode d1 is using now.
-                        if(NativeMethods.EnumDisplaySettings(d1.DeviceName, -1, ref di) != 0) //enum current display mode
+                        if(NativeMethods.EnumDisplaySettings(d1.DeviceName, NativeMethods.ENUM_CURRENT_SETTINGS, ref di) != 0) //enum current display mode
                         {
                             
                             for (int i3 = 0; i3 < item.Res_Freq.Count; i3++) //this_monitor.Res_Freq.Count max enum value
                             {
-                                Resolution_Freq tmpfreq = new Resolution_Freq();
-                                tmpfreq = item.Res_Freq[i3];
+                                Resolution_Freq tmpfreq = item.Res_Freq[i3];
 
                                 if (tmpfreq.bit == di.dmBitsPerPel && tmpfreq.freq == di.dmDisplayFrequency && tmpfreq.width == di.dmPelsWidth && tmpfreq.height == di.dmPelsHeight) //check frequency,resulution,pixel bits are same
                                 {
@@ -2980,8 +2962,7 @@ namespace SidekickPIPESvr.Helper
 
             for (int i = 0; i < CTRL_ALL.Count; i++)
             {
-                CTRL tmp = new CTRL();
-                tmp = CTRL_ALL[i];
+                CTRL tmp = CTRL_ALL[i];
                 if (ctrl == tmp.key_value)
                 {
                     return tmp.id;
@@ -3004,8 +2985,7 @@ namespace SidekickPIPESvr.Helper
 
             for (int i = 0; i < CTRL_ALL.Count; i++)
             {
-                CTRL tmp = new CTRL();
-                tmp = CTRL_ALL[i];
+                CTRL tmp = CTRL_ALL[i];
                 if (ctrl == tmp.id)
                 {
                     return tmp.key_value;
@@ -3028,8 +3008,7 @@ namespace SidekickPIPESvr.Helper
 
             for (int i = 0; i < VK_ALL.Count; i++)
             {
-                VK tmp = new VK();
-                tmp = VK_ALL[i];
+                VK tmp = VK_ALL[i];
                 if (vk_value == tmp.key_value)
                 {
                     return tmp.id;
@@ -3053,8 +3032,7 @@ namespace SidekickPIPESvr.Helper
 
             for (int i = 0; i < VK_ALL.Count; i++)
             {
-                VK tmp = new VK();
-                tmp = VK_ALL[i];
+                VK tmp = VK_ALL[i];
                 if (vk_value == tmp.id)
                 {
                     return tmp.key_value;
@@ -3133,14 +3111,13 @@ namespace SidekickPIPESvr.Helper
                 DisplayHotKeyNodes_Sub(node_1, ref tmp);
                 
 
-                HOTKEY t_tmp = new HOTKEY();
 
                 // The id read from the profile is used directly as a position in hklist, so within
                 // a hotkey_type row each entry's id must equal its position. An id at or past the
                 // list length throws here. LoadHotKeyXML catches that and rewrites the profile as
                 // an empty body, while entries already overlaid before the failure keep their new
                 // keys. A child element with no <id> leaves id at 0 and overwrites entry 0.
-                t_tmp = hklist[tmp.id];
+                HOTKEY t_tmp = hklist[tmp.id];
                 // Only the selection and the key fields come from the file. Title, reg and the DDC
                 // fields always come from the built-in table, so changing reg values in
                 // hotkey_type takes effect without touching saved profiles.
@@ -3177,8 +3154,7 @@ namespace SidekickPIPESvr.Helper
             }
             catch
             {
-                string fullpath;
-                fullpath = hotkey_profile;
+                string fullpath = hotkey_profile;
                 // A profile name containing ':' is taken as a full path, as Hotkey2Monitor passes
                 // CurrentPath + "HOTKEY_n.xml". Any other name is created under CurrentPath.
                 if (-1 != hotkey_profile.IndexOf(":"))
@@ -3222,7 +3198,7 @@ namespace SidekickPIPESvr.Helper
             doc.Load(System.IO.Path.Combine(CurrentPath, hotkey_profile));
             XmlNode docNode = doc.DocumentElement;
 
-            XmlElement elem = doc.CreateElement(string.Empty, "h" + tag_num.ToString(), string.Empty);
+            XmlElement elem = doc.CreateElement(string.Empty, "h" + tag_num, string.Empty);
             XmlElement subelem = doc.CreateElement(string.Empty, "id", string.Empty);
             XmlText text = doc.CreateTextNode(hotkeytemp.id.ToString());
             subelem.AppendChild(text);
@@ -3264,7 +3240,7 @@ namespace SidekickPIPESvr.Helper
             // Changes the hotkey named name in the list that belongs to hotkey_profile, then
             // rewrites that profile and re-registers the list's keys on Wnd_Handle. Wnd_Handle
             // must already be set to the window that is to receive the hotkey messages.
-            List<OSD_Interface.HOTKEY> tmp = new List<OSD_Interface.HOTKEY>();
+            List<OSD_Interface.HOTKEY> tmp;
 
             int i = 0;
             int j = 0;
@@ -3321,8 +3297,7 @@ namespace SidekickPIPESvr.Helper
             i = 0;
             for (; i < tmp.Count; i++)
             {
-                HOTKEY ht = new HOTKEY();
-                ht = tmp[i];
+                HOTKEY ht = tmp[i];
 
                 // Titles compare case-insensitively, and every entry with that title is updated.
                 // act 1 (apply) sets the keys and marks the entry selected. act 2 (modify) sets
@@ -3402,20 +3377,17 @@ namespace SidekickPIPESvr.Helper
         {
             List<Quick_Switch> ret = new List<Quick_Switch>();
 
-            Quick_Switch[] tmp = new Quick_Switch[20];
-
             // Entries are copied up to the first id of -1. Rows of a rectangular array all have
             // the same length, so every Quick_Switch_Type row is padded to 14 entries and must
             // stay that length for the initializer to compile. A row without any -1 is copied
             // whole.
-            tmp = ArrayExt.GetRow(Quick_Switch_Type, index);
+            Quick_Switch[] tmp = ArrayExt.GetRow(Quick_Switch_Type, index);
 
             int len = tmp.Length;
 
             for (int i = 0; i < len; i++)
             {
-                Quick_Switch tt = new Quick_Switch();
-                tt = tmp[i];
+                Quick_Switch tt = tmp[i];
                 if (tt.id == -1)
                     break;
                 ret.Add(tt);
@@ -3430,8 +3402,7 @@ namespace SidekickPIPESvr.Helper
         /// </summary>///
         public List<Quick_Switch> FillQuickSW(ref All_Monitor A_MonitorDev)
         {
-            List<Quick_Switch> ret = new List<Quick_Switch>();
-            ret = QuickSWTMP(A_MonitorDev.Quick_SW_Type);
+            List<Quick_Switch> ret = QuickSWTMP(A_MonitorDev.Quick_SW_Type);
             A_MonitorDev.quick_sw = ret;
             return ret;
         }
@@ -3441,17 +3412,14 @@ namespace SidekickPIPESvr.Helper
         public List<HOTKEY> HOTKEY_TMP(int index)
         {
             List<HOTKEY> ret = new List<HOTKEY>();
-            HOTKEY[] tmp = new HOTKEY[32];
-            int len=0;
 
             // Same rule as QuickSWTMP, with rows of 32 entries. Entries after the first -1,
             // including the 8999 fillers, never reach a list.
-            tmp = ArrayExt.GetRow(hotkey_type, index);
-            len = tmp.Length;
+            HOTKEY[] tmp = ArrayExt.GetRow(hotkey_type, index);
+            int len = tmp.Length;
             for (int i = 0; i < len; i++)
             {
-                HOTKEY tt = new HOTKEY();
-                tt = tmp[i];
+                HOTKEY tt = tmp[i];
                 if (tt.id == -1)
                     break;
                 ret.Add(tt);
@@ -3464,8 +3432,7 @@ namespace SidekickPIPESvr.Helper
         /// </summary>///
         public List<HOTKEY> FillHOTKEYList(ref All_Monitor A_MonitorDev)
         {
-            List<HOTKEY> ret = new List<HOTKEY>();
-            ret = HOTKEY_TMP(A_MonitorDev.HOTKEY_Type);
+            List<HOTKEY> ret = HOTKEY_TMP(A_MonitorDev.HOTKEY_Type);
 
             return ret;
         }
@@ -3492,12 +3459,11 @@ namespace SidekickPIPESvr.Helper
 
         public void Hotkey2Monitor_Load(int index)
         {
-            All_Monitor mo = new All_Monitor();
-            mo = MonitorDev[index];
+            All_Monitor monitor = MonitorDev[index];
 
-            mo.monitor_hotkey = Hotkey2Monitor(ref mo);
+            monitor.monitor_hotkey = Hotkey2Monitor(ref monitor);
 
-            MonitorDev[index] = mo;
+            MonitorDev[index] = monitor;
         }
 
         public List<HOTKEY> Hotkey2Monitor(ref All_Monitor A_MonitorDev)
