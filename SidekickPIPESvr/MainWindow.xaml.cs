@@ -56,8 +56,8 @@ namespace SidekickPIPESvr
 
             CurrentPath = System.Reflection.Assembly.GetExecutingAssembly().Location;
 
-            int index2 = CurrentPath.LastIndexOf('\\');
-            CurrentPath = CurrentPath.Substring(0, index2);
+            int lastBackslash = CurrentPath.LastIndexOf('\\');
+            CurrentPath = CurrentPath.Substring(0, lastBackslash);
 
             Helper.SubFunc.SetProjectName("Software\\norrano\\gcc\\MelnoRel");
 
@@ -314,10 +314,8 @@ namespace SidekickPIPESvr
                             {
                                 if (MonitorDev[0].monitor_ddc[i].ItemID == 177)
                                 {
-                                    Helper.OSD_Interface.All_Monitor b = new Helper.OSD_Interface.All_Monitor();
-                                    b = OSD_DDCCI.MonitorDev[0];
-                                    Helper.OSD_Interface.DDCCI d = new Helper.OSD_Interface.DDCCI();
-                                    d = b.monitor_ddc[i];
+                                    Helper.OSD_Interface.All_Monitor b = OSD_DDCCI.MonitorDev[0];
+                                    Helper.OSD_Interface.DDCCI d = b.monitor_ddc[i];
                                     d.current = oAmbientLight.Items[0].ItemValue;
                                     b.monitor_ddc[i] = d;
                                     MonitorDev[0] = b;
@@ -363,11 +361,11 @@ namespace SidekickPIPESvr
             string strbuild = "";
             try
             {
-                Helper.MonitorPkg HelpOut = new Helper.MonitorPkg();
+                Helper.MonitorPkg pkg = new Helper.MonitorPkg();
                 List<Helper.MonitorItemS> items = new List<Helper.MonitorItemS>();
                 List<Monitor_Comm_Lib.IXTELIO_Item_Name> list = new List<Monitor_Comm_Lib.IXTELIO_Item_Name>();
-                byte yourValue = 0;
-                int value = 0;
+                byte timerMode = 0;
+                int timerValue = 0;
 
                 if (id == 0)
                 {
@@ -384,14 +382,14 @@ namespace SidekickPIPESvr
                     {
                         if (MonitorDev[0].monitor_ddc[i].ItemID == 184)
                         {
-                            yourValue = (byte)MonitorDev[0].monitor_ddc[i].current;
+                            timerMode = (byte)MonitorDev[0].monitor_ddc[i].current;
                         }
                         if (MonitorDev[0].monitor_ddc[i].ItemID == 2945)
                         {
-                            value = MonitorDev[0].monitor_ddc[i].current;
+                            timerValue = MonitorDev[0].monitor_ddc[i].current;
                         }
                     }
-                    items.Add(new Helper.MonitorItemS() { ItemID = 184, ItemValue = yourValue, ItemDefaultValue = value });
+                    items.Add(new Helper.MonitorItemS() { ItemID = 184, ItemValue = timerMode, ItemDefaultValue = timerValue });
 
                     for (int i = 0; i < OSD_DDCCI.MonitorDev[0].monitor_hotkey.Count; i++)
                     {
@@ -443,10 +441,10 @@ namespace SidekickPIPESvr
                         ItemEnabled = 1
                     });
 
-                    HelpOut.Id = 0;
-                    HelpOut.Name = "Global";
-                    HelpOut.Items = items;
-                    strbuild = Monitor_Comm_Lib.JsonFunc.Serialize(HelpOut);
+                    pkg.Id = 0;
+                    pkg.Name = "Global";
+                    pkg.Items = items;
+                    strbuild = Monitor_Comm_Lib.JsonFunc.Serialize(pkg);
                     this.Dispatcher.Invoke(new Action(() =>
                     {
                         AppendLog(strbuild);
@@ -460,7 +458,7 @@ namespace SidekickPIPESvr
             }
         }
 
-        private bool RunDOS(string model)
+        private bool RunAIPQ(string model)
         {
             try
             {
@@ -508,8 +506,7 @@ namespace SidekickPIPESvr
         {
             try
             {
-                Helper.OSD_Interface.All_Monitor Act_Monitor = new Helper.OSD_Interface.All_Monitor();
-                Act_Monitor = OSD_DDCCI.MonitorDev[0];
+                Helper.OSD_Interface.All_Monitor Act_Monitor = OSD_DDCCI.MonitorDev[0];
                 if (Act_Monitor.HW_PQ == 1)
                 {
                     // Use NPU
@@ -524,7 +521,7 @@ namespace SidekickPIPESvr
                     // Use SW
                     if (on_off == 1)
                     {
-                        RunDOS(Act_Monitor.Soc_ProductID);
+                        RunAIPQ(Act_Monitor.Soc_ProductID);
                     }
                     else
                     {
@@ -543,8 +540,7 @@ namespace SidekickPIPESvr
         {
             try
             {
-                Helper.OSD_Interface.All_Monitor Act_Monitor = new Helper.OSD_Interface.All_Monitor();
-                Act_Monitor = OSD_DDCCI.MonitorDev[0];
+                Helper.OSD_Interface.All_Monitor Act_Monitor = OSD_DDCCI.MonitorDev[0];
 
                 switch (id)
                 {
@@ -591,14 +587,14 @@ namespace SidekickPIPESvr
                     case 172:
                         OSD_DDCCI.SetMonitorFunc(0x90, 0x00);
                         Thread.Sleep(200);
-                        int value_tmp = (value / 5) - 1;
-                        OSD_DDCCI.SetMonitorFunc(0x30, value_tmp);
+                        int osdDisplayTime = (value / 5) - 1;
+                        OSD_DDCCI.SetMonitorFunc(0x30, osdDisplayTime);
                         break;
                     case 173:
                         OSD_DDCCI.SetMonitorFunc(0x90, 0x00);
-                        int value_tmp2 = value / 20;
+                        int osdTransparency = value / 20;
                         Thread.Sleep(200);
-                        OSD_DDCCI.SetMonitorFunc(0x2F, value_tmp2);
+                        OSD_DDCCI.SetMonitorFunc(0x2F, osdTransparency);
                         break;
                     case 174:
                         OSD_DDCCI.SetMonitorFunc(0x90, 0x01);
@@ -620,11 +616,11 @@ namespace SidekickPIPESvr
                         OSD_DDCCI.SetMonitorFunc(0x92, value);
                         break;
                     case 178:
-                        int value_tmp3 = 90 - value;
-                        value_tmp3 /= 20;
+                        int overlayTransparency = 90 - value;
+                        overlayTransparency /= 20;
                         OSD_DDCCI.SetMonitorFunc(0x90, 0x01);
                         Thread.Sleep(200);
-                        OSD_DDCCI.SetMonitorFunc(0x91, value_tmp3);
+                        OSD_DDCCI.SetMonitorFunc(0x91, overlayTransparency);
                         break;
                     case 179:
                         OSD_DDCCI.SetMonitorFunc(0x90, 0x00);
@@ -718,9 +714,8 @@ namespace SidekickPIPESvr
                     {
                         if (Act_Monitor.monitor_ddc[i].ItemID == id)
                         {
-                            Helper.OSD_Interface.DDCCI b = new Helper.OSD_Interface.DDCCI();
-                            b = Act_Monitor.monitor_ddc[i];
-                            b.current = (int)value;
+                            Helper.OSD_Interface.DDCCI b = Act_Monitor.monitor_ddc[i];
+                            b.current = value;
                             Act_Monitor.monitor_ddc[i] = b;
                             break;
                         }
@@ -736,13 +731,11 @@ namespace SidekickPIPESvr
 
         private void PictureMode_Send2Host()
         {
-            Helper.OSD_Interface.All_Monitor Act_Monitor = new Helper.OSD_Interface.All_Monitor();
-            Act_Monitor = OSD_DDCCI.MonitorDev[0];
+            Helper.OSD_Interface.All_Monitor Act_Monitor = OSD_DDCCI.MonitorDev[0];
             string returnData = "";
             for (int i = 0; i < Act_Monitor.monitor_ddc.Count; i++)
             {
-                Helper.OSD_Interface.DDCCI b = new Helper.OSD_Interface.DDCCI();
-                b = Act_Monitor.monitor_ddc[i];
+                Helper.OSD_Interface.DDCCI b = Act_Monitor.monitor_ddc[i];
 
                 switch (Act_Monitor.monitor_ddc[i].ItemID)
                 {
@@ -760,14 +753,14 @@ namespace SidekickPIPESvr
             }
             MonitorDev[0] = Act_Monitor;
 
-            Helper.MonitorPkg HelpOut = new Helper.MonitorPkg();
+            Helper.MonitorPkg pkg = new Helper.MonitorPkg();
             List<Helper.MonitorItemS> items = new List<Helper.MonitorItemS>();
 
             Fill_ID0(209, 214, ref items);
-            HelpOut.Id = 2;
-            HelpOut.Name = "AIVisual";
-            HelpOut.Items = items;
-            string strbuild = Monitor_Comm_Lib.JsonFunc.Serialize(HelpOut);
+            pkg.Id = 2;
+            pkg.Name = "AIVisual";
+            pkg.Items = items;
+            string strbuild = Monitor_Comm_Lib.JsonFunc.Serialize(pkg);
             this.Dispatcher.Invoke(new Action(() =>
             {
                 AppendLog(strbuild);
@@ -834,7 +827,7 @@ namespace SidekickPIPESvr
         }
         void ChangeHotKeyMapDDC_Send2Host(string hotkeyTitle, int value)
         {
-            Helper.MonitorPkg HelpOut = new Helper.MonitorPkg();
+            Helper.MonitorPkg pkg = new Helper.MonitorPkg();
             List<Helper.MonitorItemS> items = new List<Helper.MonitorItemS>();
             byte ItemCode = 0;
             int GroupCode = 0;
@@ -893,11 +886,11 @@ namespace SidekickPIPESvr
                             ItemID = ItemCode,
                             ItemValue = MonitorDev[0].monitor_ddc[i].current
                         });
-                        HelpOut.Id = GroupCode;
-                        HelpOut.Name = GroupName;
-                        HelpOut.Items = items;
+                        pkg.Id = GroupCode;
+                        pkg.Name = GroupName;
+                        pkg.Items = items;
 
-                        string strbuild = Monitor_Comm_Lib.JsonFunc.Serialize(HelpOut);
+                        string strbuild = Monitor_Comm_Lib.JsonFunc.Serialize(pkg);
 
                         this.Dispatcher.Invoke(new Action(() =>
                         {
