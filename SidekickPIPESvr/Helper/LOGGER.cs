@@ -18,7 +18,7 @@ namespace SidekickPIPESvr.Helper
         /// </summary>
         private static uint DbgLevel = 0;
         public static string CurrentPath = string.Empty;
-        private static object _lock2 = new object();
+        private static object _lock = new object();
         public static string sid = string.Empty;
 
         public static void CheckDbgLevel()
@@ -79,11 +79,8 @@ namespace SidekickPIPESvr.Helper
             {
                 // Check if the event source exists. If not create it.
 
-                string sSource;
-                string sLog;
-
-                sSource = "aSidekickPiPe";
-                sLog = "Application";
+                string sSource = "aSidekickPiPe";
+                string sLog = "Application";
 
                 try
                 {
@@ -112,7 +109,7 @@ namespace SidekickPIPESvr.Helper
 
                     // The lock serializes creating and appending from threads in this process
                     // only; other processes writing the same file are not covered.
-                    lock(_lock2)
+                    lock(_lock)
                     {
                         if (!File.Exists(path))
                         {

@@ -34,9 +34,7 @@ namespace SidekickPIPESvr.Helper
 
             for (int i = 0; i < len; i++)
             {
-                string tmp = string.Empty;
-                tmp = ary_lang[i];
-                LangArray.Add(tmp);
+                LangArray.Add(ary_lang[i]);
             }
         }
 
