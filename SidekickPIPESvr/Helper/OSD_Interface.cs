@@ -11,7 +11,6 @@ using System.Diagnostics;
 using System.Reflection;
 using System.Management;
 using System.Windows.Interop;
-using SidekickPIPESvr.Helper;
 
 
 namespace SidekickPIPESvr.Helper
@@ -1222,8 +1221,6 @@ namespace SidekickPIPESvr.Helper
                 /* 0xF0 HUD_EDIT */
 
                 case 0xf0:
-                    string str1 = hud_vk.ToString() + " " + hud_ctrl.ToString();
-                    
                     // SelectXY.exe is looked up in the folder of this assembly, not the working
                     // directory. It receives the monitor handle as its only argument, written in
                     // decimal by IntPtr.ToString.
